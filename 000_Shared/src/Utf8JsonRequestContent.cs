@@ -7,9 +7,8 @@ using System.IO;
 using System.Text.Json;
 using System.Threading;
 using System.Threading.Tasks;
-using Azure.Core;
 
-namespace Garrolix.Identity.Client
+namespace Azure.Core
 {
     internal class Utf8JsonRequestContent : RequestContent
     {

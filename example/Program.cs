@@ -1,0 +1,20 @@
+// Builds each service's root client against a running stand-in (stubs/ServiceStub) and calls one operation.
+// Usage: dotnet run --project example -- https://127.0.0.1:PORT
+using Azure.Core;
+using Azure.Core.Pipeline;
+using Garrolix.Funding.Client;
+
+string baseAddress = args.Length > 0 ? args[0].TrimEnd('/') : "https://127.0.0.1:5443";
+// The stand-in's certificate is self-signed: trust it for this machine's own address only.
+T Options<T>(T options) where T : ClientOptions
+{
+    options.Transport = new HttpClientTransport(new HttpClientHandler { ServerCertificateCustomValidationCallback = (request, certificate, chain, errors) => request.RequestUri.IsLoopback });
+    return options;
+}
+// Sign-in is not part of the stand-in: any token will do.
+var credential = DelegatedTokenCredential.Create((context, cancellationToken) => new AccessToken("example-token", DateTimeOffset.UtcNow.AddHours(1)));
+
+var funding = new GarrolixFundingClient(new Uri(baseAddress + "/funding"), credential, Options(new GarrolixFundingApiClientOptions()));
+var employees = funding.GetEmployeesClient();
+EmployeeDto added = employees.Add(body: new EmployeeDto()).Value;
+Console.WriteLine($"Funding: employee {employees.Get(added.Id.Value).Value.Id} added and read back");

@@ -1,0 +1,62 @@
+// STAND-IN SERVICE (see Program.cs): the in-memory data the routes read and change.
+using System.Text.Json.Nodes;
+
+namespace ServiceStub;
+
+/// <summary> Named collections of JSON records; every route locks the store while it reads or writes. </summary>
+public sealed class Store
+{
+    private readonly JsonObject _root;
+
+    public Store(JsonObject root) => _root = root;
+
+    public object Gate { get; } = new object();
+
+    public JsonArray this[string collection] => (_root[collection] ??= new JsonArray()).AsArray();
+
+    public IEnumerable<JsonObject> All(string collection) => this[collection].Select(node => node.AsObject());
+
+    /// <summary> The first record whose <paramref name="key"/> equals <paramref name="value"/> (text compared case-insensitively), or null. </summary>
+    public JsonObject Find(string collection, string key, object value) => All(collection).FirstOrDefault(record => Is(record[key], value));
+
+    public IEnumerable<JsonObject> Where(string collection, string key, object value) => All(collection).Where(record => Is(record[key], value));
+
+    public static bool Is(JsonNode node, object value) => node != null && string.Equals(node.ToString(), Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture), StringComparison.OrdinalIgnoreCase);
+
+    /// <summary> Adds a copy of <paramref name="record"/> and returns that copy. </summary>
+    public JsonObject Add(string collection, JsonObject record)
+    {
+        var copy = record.DeepClone().AsObject();
+        this[collection].Add(copy);
+        return copy;
+    }
+
+    /// <summary> Replaces the record whose key matches by a copy of <paramref name="record"/>; false when there is none. </summary>
+    public bool Replace(string collection, string key, object value, JsonObject record)
+    {
+        var old = Find(collection, key, value);
+        if (old == null)
+        {
+            return false;
+        }
+        var array = this[collection];
+        array[array.IndexOf(old)] = record.DeepClone();
+        return true;
+    }
+
+    public bool Remove(string collection, string key, object value)
+    {
+        var old = Find(collection, key, value);
+        return old != null && this[collection].Remove(old);
+    }
+}
+
+/// <summary> Short forms for the answers the routes give. </summary>
+public static class Answer
+{
+    public static IResult Json(JsonNode node) => node == null ? Results.NotFound() : Results.Content(node.ToJsonString(), "application/json");
+
+    public static IResult List(IEnumerable<JsonNode> nodes) => Results.Content(new JsonArray(nodes.Select(node => node?.DeepClone()).ToArray()).ToJsonString(), "application/json");
+
+    public static IResult Created(JsonNode node) => Results.Content(node.ToJsonString(), "application/json", null, StatusCodes.Status201Created);
+}

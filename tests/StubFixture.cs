@@ -1,0 +1,50 @@
+using System.Security.Cryptography.X509Certificates;
+using System.Text.Json.Nodes;
+using Azure.Core;
+using Azure.Core.Pipeline;
+using Garrolix.Funding.Client;
+using Microsoft.AspNetCore.Builder;
+using ServiceStub;
+using Xunit;
+
+namespace Garrolix.Clients.Tests;
+
+/// <summary> Starts the stand-in service in-process with the tests' data and builds the root clients as a user does. </summary>
+public sealed class StubFixture : IAsyncLifetime
+{
+    public static readonly Guid EmployeeId = Guid.Parse("11111111-2222-3333-4444-555555555555");
+
+    private WebApplication _app;
+    private X509Certificate2 _certificate;
+
+    public string BaseAddress { get; private set; }
+
+    public TokenCredential Credential { get; } = DelegatedTokenCredential.Create((context, cancellationToken) => new AccessToken("test-token", DateTimeOffset.UtcNow.AddHours(1)));
+
+    public GarrolixFundingClient Funding { get; private set; }
+
+    public async Task InitializeAsync()
+    {
+        var data = new JsonObject
+        {
+            ["employees"] = new JsonArray(new JsonObject { ["id"] = EmployeeId.ToString() }),
+        };
+        (BaseAddress, _certificate, _app) = await StubService.StartAsync(0, data.ToJsonString());
+        Funding = new GarrolixFundingClient(new Uri(BaseAddress + "/funding"), Credential, Options(new GarrolixFundingApiClientOptions()));
+    }
+
+    /// <summary> Trusts the stand-in's own certificate and turns retries off, so a failure shows at once. </summary>
+    public T Options<T>(T options) where T : ClientOptions
+    {
+        options.Transport = new HttpClientTransport(new HttpClientHandler { ServerCertificateCustomValidationCallback = (request, certificate, chain, errors) => certificate.Thumbprint == _certificate.Thumbprint });
+        options.Retry.MaxRetries = 0;
+        return options;
+    }
+
+    public async Task DisposeAsync() => await _app.DisposeAsync();
+}
+
+[CollectionDefinition("stub")]
+public sealed class StubCollection : ICollectionFixture<StubFixture>
+{
+}
