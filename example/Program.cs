@@ -2,6 +2,7 @@
 // Usage: dotnet run --project example -- https://127.0.0.1:PORT
 using Azure.Core;
 using Azure.Core.Pipeline;
+using Garrolix.Accounting.Client;
 using Garrolix.Funding.Client;
 
 string baseAddress = args.Length > 0 ? args[0].TrimEnd('/') : "https://127.0.0.1:5443";
@@ -13,6 +14,10 @@ T Options<T>(T options) where T : ClientOptions
 }
 // Sign-in is not part of the stand-in: any token will do.
 var credential = DelegatedTokenCredential.Create((context, cancellationToken) => new AccessToken("example-token", DateTimeOffset.UtcNow.AddHours(1)));
+
+var accounting = new GarrolixAccountingClient(new Uri(baseAddress + "/accounting"), credential, Options(new GarrolixAccountingApiClientOptions()));
+SFSAccountCode account = accounting.GetAccountsClient().Get("1000").Value;
+Console.WriteLine($"Accounting: account {account.Account} is {account.Description}");
 
 var funding = new GarrolixFundingClient(new Uri(baseAddress + "/funding"), credential, Options(new GarrolixFundingApiClientOptions()));
 var employees = funding.GetEmployeesClient();

@@ -1,7 +1,7 @@
 using System.Security.Cryptography.X509Certificates;
-using System.Text.Json.Nodes;
 using Azure.Core;
 using Azure.Core.Pipeline;
+using Garrolix.Accounting.Client;
 using Garrolix.Funding.Client;
 using Microsoft.AspNetCore.Builder;
 using ServiceStub;
@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Garrolix.Clients.Tests;
 
-/// <summary> Starts the stand-in service in-process with the tests' data and builds the root clients as a user does. </summary>
+/// <summary> Starts the stand-in service in-process with the tests' data (data.json) and builds the root clients as a user does. </summary>
 public sealed class StubFixture : IAsyncLifetime
 {
     public static readonly Guid EmployeeId = Guid.Parse("11111111-2222-3333-4444-555555555555");
@@ -21,15 +21,14 @@ public sealed class StubFixture : IAsyncLifetime
 
     public TokenCredential Credential { get; } = DelegatedTokenCredential.Create((context, cancellationToken) => new AccessToken("test-token", DateTimeOffset.UtcNow.AddHours(1)));
 
+    public GarrolixAccountingClient Accounting { get; private set; }
+
     public GarrolixFundingClient Funding { get; private set; }
 
     public async Task InitializeAsync()
     {
-        var data = new JsonObject
-        {
-            ["employees"] = new JsonArray(new JsonObject { ["id"] = EmployeeId.ToString() }),
-        };
-        (BaseAddress, _certificate, _app) = await StubService.StartAsync(0, data.ToJsonString());
+        (BaseAddress, _certificate, _app) = await StubService.StartAsync(0, File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data.json")));
+        Accounting = new GarrolixAccountingClient(new Uri(BaseAddress + "/accounting"), Credential, Options(new GarrolixAccountingApiClientOptions()));
         Funding = new GarrolixFundingClient(new Uri(BaseAddress + "/funding"), Credential, Options(new GarrolixFundingApiClientOptions()));
     }
 

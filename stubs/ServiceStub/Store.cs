@@ -60,3 +60,15 @@ public static class Answer
 
     public static IResult Created(JsonNode node) => Results.Content(node.ToJsonString(), "application/json", null, StatusCodes.Status201Created);
 }
+
+/// <summary> Reading values out of the stored records. </summary>
+public static class Field
+{
+    public static DateTimeOffset? Date(JsonNode node) => node == null ? null : DateTimeOffset.Parse(node.ToString(), System.Globalization.CultureInfo.InvariantCulture);
+
+    public static double Number(JsonNode node) => node == null ? 0 : node.GetValue<double>();
+
+    /// <summary> Whether every whitespace-separated token of <paramref name="query"/> occurs, ignoring case, in one of the texts. </summary>
+    public static bool MatchesAllTokens(string query, params JsonNode[] texts) =>
+        query.Split((char[])null, StringSplitOptions.RemoveEmptyEntries).All(token => texts.Any(text => text != null && text.ToString().Contains(token, StringComparison.OrdinalIgnoreCase)));
+}
