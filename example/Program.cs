@@ -3,6 +3,7 @@
 using Azure.Core;
 using Azure.Core.Pipeline;
 using Garrolix.Accounting.Client;
+using Garrolix.Directory.Client;
 using Garrolix.Funding.Client;
 
 string baseAddress = args.Length > 0 ? args[0].TrimEnd('/') : "https://127.0.0.1:5443";
@@ -18,6 +19,10 @@ var credential = DelegatedTokenCredential.Create((context, cancellationToken) =>
 var accounting = new GarrolixAccountingClient(new Uri(baseAddress + "/accounting"), credential, Options(new GarrolixAccountingApiClientOptions()));
 SFSAccountCode account = accounting.GetAccountsClient().Get("1000").Value;
 Console.WriteLine($"Accounting: account {account.Account} is {account.Description}");
+
+var directory = new GarrolixDirectoryClient(new Uri(baseAddress + "/directory"), credential, Options(new GarrolixDirectoryApiClientOptions()));
+DirectoryPersonFullDetail person = directory.GetPersonClient().GetFullDetailByNetID("jdoe").Value;
+Console.WriteLine($"Directory: {person.DisplayName}, {person.Title}, {person.WebGroup}");
 
 var funding = new GarrolixFundingClient(new Uri(baseAddress + "/funding"), credential, Options(new GarrolixFundingApiClientOptions()));
 var employees = funding.GetEmployeesClient();

@@ -2,6 +2,7 @@ using System.Security.Cryptography.X509Certificates;
 using Azure.Core;
 using Azure.Core.Pipeline;
 using Garrolix.Accounting.Client;
+using Garrolix.Directory.Client;
 using Garrolix.Funding.Client;
 using Microsoft.AspNetCore.Builder;
 using ServiceStub;
@@ -23,12 +24,15 @@ public sealed class StubFixture : IAsyncLifetime
 
     public GarrolixAccountingClient Accounting { get; private set; }
 
+    public GarrolixDirectoryClient Directory { get; private set; }
+
     public GarrolixFundingClient Funding { get; private set; }
 
     public async Task InitializeAsync()
     {
         (BaseAddress, _certificate, _app) = await StubService.StartAsync(0, File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data.json")));
         Accounting = new GarrolixAccountingClient(new Uri(BaseAddress + "/accounting"), Credential, Options(new GarrolixAccountingApiClientOptions()));
+        Directory = new GarrolixDirectoryClient(new Uri(BaseAddress + "/directory"), Credential, Options(new GarrolixDirectoryApiClientOptions()));
         Funding = new GarrolixFundingClient(new Uri(BaseAddress + "/funding"), Credential, Options(new GarrolixFundingApiClientOptions()));
     }
 

@@ -1,7 +1,10 @@
-namespace GARROLIX.Directory.Client.Models
+#nullable disable
+
+using System.Collections.Generic;
+using System.Text.Json;
+
+namespace Garrolix.Directory.Client
 {
-    using System.Collections;
-    using System.Collections.Generic;
 
     /// <summary>
     /// Directory Person Public Detail
@@ -68,99 +71,271 @@ namespace GARROLIX.Directory.Client.Models
             Photo = photo;
         }
 
+        /// <summary> Initializes a new instance of DirectoryPersonMedia in the order the model factory passes its values. </summary>
+        internal DirectoryPersonMedia(int? id, bool? isPhotoPrivate, bool? isEmailPrivate, string lastName, string firstName, string middleName, string displayName, string netID, string email, string pvi, HeadshotUriList photo, string officeAddress, string officePhone, string title, IList<DirectoryMediaBrief> media)
+        {
+            Id = id;
+            IsPhotoPrivate = isPhotoPrivate;
+            IsEmailPrivate = isEmailPrivate;
+            LastName = lastName;
+            FirstName = firstName;
+            MiddleName = middleName;
+            DisplayName = displayName;
+            NetID = netID;
+            Email = email;
+            Pvi = pvi;
+            Photo = photo;
+            OfficeAddress = officeAddress;
+            OfficePhone = officePhone;
+            Title = title;
+            Media = media;
+        }
+
         /// <summary>
         /// Office address of person. May be null.
         /// </summary>
-        [Newtonsoft.Json.JsonProperty(PropertyName = "officeAddress")]
-        public string OfficeAddress { get; set; }
+        public string OfficeAddress { get; }
 
         /// <summary>
         /// Office phone of person. May be null.
         /// </summary>
-        [Newtonsoft.Json.JsonProperty(PropertyName = "officePhone")]
-        public string OfficePhone { get; set; }
+        public string OfficePhone { get; }
 
         /// <summary>
         /// Optional Title for persons. This title matches the primary title in HR.
         /// </summary>
-        [Newtonsoft.Json.JsonProperty(PropertyName = "title")]
-        public string Title { get; set; }
+        public string Title { get; }
 
         /// <summary>
         /// What is the person's major focus of their work.
         /// </summary>
-        [Newtonsoft.Json.JsonProperty(PropertyName = "media")]
-        public IList<DirectoryMediaBrief> Media { get; set; }
+        public IList<DirectoryMediaBrief> Media { get; }
         
         /// <summary>
         /// Employee ID (APMS Employee ID)
         /// </summary>
-        [Newtonsoft.Json.JsonProperty(PropertyName = "id")]
-        public int? Id { get; set; }
+        public int? Id { get; }
 
         /// <summary>
         /// A flag if the photo is not currently public. If true, the authentication token is
         /// required to view the photo.
         /// </summary>
-        [Newtonsoft.Json.JsonProperty(PropertyName = "isPhotoPrivate")]
-        public bool? IsPhotoPrivate { get; set; }
+        public bool? IsPhotoPrivate { get; }
 
         /// <summary>
         /// If true, the employee has set their email address to private. Only authorized
         /// personel can see the email address in the directory API or on the web profile.
         /// </summary>
-        [Newtonsoft.Json.JsonProperty(PropertyName = "isEmailPrivate")]
-        public bool? IsEmailPrivate { get; set; }
+        public bool? IsEmailPrivate { get; }
 
         /// <summary>
         /// Last name of HR Faculty/Staff Member
         /// </summary>
-        [Newtonsoft.Json.JsonProperty(PropertyName = "lastName")]
-        public string LastName { get; set; }
+        public string LastName { get; }
 
         /// <summary>
         /// First name of HR Faculty/Staff Member
         /// </summary>
-        [Newtonsoft.Json.JsonProperty(PropertyName = "firstName")]
-        public string FirstName { get; set; }
+        public string FirstName { get; }
 
         /// <summary>
         /// Middle name (if provided) of HR Faculty/Staff Member
         /// </summary>
-        [Newtonsoft.Json.JsonProperty(PropertyName = "middleName")]
-        public string MiddleName { get; set; }
+        public string MiddleName { get; }
 
         /// <summary>
         /// The full name of the HR Faculty/Staff Member (Preferrably FirstName MiddleName
         /// LastName/Suffix)
         /// </summary>
-        [Newtonsoft.Json.JsonProperty(PropertyName = "displayName")]
-        public string DisplayName { get; set; }
+        public string DisplayName { get; }
 
         /// <summary>
         /// The NetID. Note that not all employees have a netid (in which case it will be null
         /// or empty)
         /// </summary>
-        [Newtonsoft.Json.JsonProperty(PropertyName = "netID")]
-        public string NetID { get; set; }
+        public string NetID { get; }
 
         /// <summary>
         /// The email address of the employee
         /// </summary>
-        [Newtonsoft.Json.JsonProperty(PropertyName = "email")]
-        public string Email { get; set; }
+        public string Email { get; }
 
         /// <summary>
         /// Persistent Verification ID. A non-changing identifier for the employee. Can be
         /// used with Shibboleth or SAML.
         /// </summary>
-        [Newtonsoft.Json.JsonProperty(PropertyName = "pvi")]
-        public string Pvi { get; set; }
+        public string Pvi { get; }
 
         /// <summary>
         /// Links to the headshot of the HR Faculty/Staff Member
         /// </summary>
-        [Newtonsoft.Json.JsonProperty(PropertyName = "photo")]
-        public HeadshotUriList Photo { get; set; }
+        public HeadshotUriList Photo { get; }
+
+        internal static DirectoryPersonMedia DeserializeDirectoryPersonMedia(JsonElement element)
+        {
+            if (element.ValueKind == JsonValueKind.Null)
+            {
+                return null;
+            }
+            int? id = default;
+            bool? isPhotoPrivate = default;
+            bool? isEmailPrivate = default;
+            string lastName = default;
+            string firstName = default;
+            string middleName = default;
+            string displayName = default;
+            string netID = default;
+            string email = default;
+            string pvi = default;
+            HeadshotUriList photo = default;
+            string officeAddress = default;
+            string officePhone = default;
+            string title = default;
+            IList<DirectoryMediaBrief> media = default;
+            foreach (var property in element.EnumerateObject())
+            {
+                if (property.NameEquals("id"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    id = property.Value.GetInt32();
+                    continue;
+                }
+                if (property.NameEquals("isPhotoPrivate"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    isPhotoPrivate = property.Value.GetBoolean();
+                    continue;
+                }
+                if (property.NameEquals("isEmailPrivate"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    isEmailPrivate = property.Value.GetBoolean();
+                    continue;
+                }
+                if (property.NameEquals("lastName"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    lastName = property.Value.GetString();
+                    continue;
+                }
+                if (property.NameEquals("firstName"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    firstName = property.Value.GetString();
+                    continue;
+                }
+                if (property.NameEquals("middleName"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    middleName = property.Value.GetString();
+                    continue;
+                }
+                if (property.NameEquals("displayName"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    displayName = property.Value.GetString();
+                    continue;
+                }
+                if (property.NameEquals("netID"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    netID = property.Value.GetString();
+                    continue;
+                }
+                if (property.NameEquals("email"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    email = property.Value.GetString();
+                    continue;
+                }
+                if (property.NameEquals("pvi"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    pvi = property.Value.GetString();
+                    continue;
+                }
+                if (property.NameEquals("photo"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    photo = HeadshotUriList.DeserializeHeadshotUriList(property.Value);
+                    continue;
+                }
+                if (property.NameEquals("officeAddress"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    officeAddress = property.Value.GetString();
+                    continue;
+                }
+                if (property.NameEquals("officePhone"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    officePhone = property.Value.GetString();
+                    continue;
+                }
+                if (property.NameEquals("title"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    title = property.Value.GetString();
+                    continue;
+                }
+                if (property.NameEquals("media"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    List<DirectoryMediaBrief> array = new List<DirectoryMediaBrief>();
+                    foreach (var item in property.Value.EnumerateArray())
+                    {
+                        array.Add(DirectoryMediaBrief.DeserializeDirectoryMediaBrief(item));
+                    }
+                    media = array;
+                    continue;
+                }
+            }
+            return new DirectoryPersonMedia(id, isPhotoPrivate, isEmailPrivate, lastName, firstName, middleName, displayName, netID, email, pvi, photo, officeAddress, officePhone, title, media);
+        }
     }
 }

@@ -1,13 +1,14 @@
-using Microsoft.Rest;
-using Newtonsoft.Json;
+#nullable disable
 
-namespace GARROLIX.Directory.Client.Models
+using System.Text.Json;
+using Azure.Core;
+
+namespace Garrolix.Directory.Client
 {
     /// <summary>
-    /// Upload payload whose three fields are required; the parameterless constructor leaves them
-    /// null, so Validate must be called before sending.
+    /// Upload payload: a file's name, MIME type and content, sent with the content as base64.
     /// </summary>
-    public class FileUpload
+    public class FileUpload : IUtf8JsonSerializable
     {
         /// <summary>
         /// Initializes a new instance of the FileUpload class.
@@ -19,47 +20,41 @@ namespace GARROLIX.Directory.Client.Models
         /// </summary>
         public FileUpload(string fileName, string mimeType, byte[] data)
         {
-            // No checks happen here; a null argument is accepted and only rejected later by
-            // Validate.
+            // No checks happen here; a null argument is accepted and its field is left out of the
+            // JSON.
             FileName = fileName;
             MimeType = mimeType;
             Data = data;
         }
 
-        [JsonProperty(PropertyName = "fileName")]
         public string FileName { get; set; }
 
-        [JsonProperty(PropertyName = "mimeType")]
         public string MimeType { get; set; }
 
         /// <summary>
-        /// Newtonsoft.Json writes a byte array as a base64 string.
+        /// Written as a base64 string.
         /// </summary>
-        [JsonProperty(PropertyName = "data")]
         public byte[] Data { get; set; }
 
-        /// <summary>
-        /// Validate the object.
-        /// </summary>
-        /// <exception cref="ValidationException">
-        /// Thrown if validation fails
-        /// </exception>
-        public virtual void Validate()
+        void IUtf8JsonSerializable.Write(Utf8JsonWriter writer)
         {
-            // Checks run in field order and stop at the first null, so the exception names only
-            // one missing field. Empty strings and a zero-length array pass.
-            if (FileName == null)
+            writer.WriteStartObject();
+            if (Optional.IsDefined(FileName))
             {
-                throw new ValidationException(ValidationRules.CannotBeNull, "FileName");
+                writer.WritePropertyName("fileName"u8);
+                writer.WriteStringValue(FileName);
             }
-            if (MimeType == null)
+            if (Optional.IsDefined(MimeType))
             {
-                throw new ValidationException(ValidationRules.CannotBeNull, "MimeType");
+                writer.WritePropertyName("mimeType"u8);
+                writer.WriteStringValue(MimeType);
             }
-            if (Data == null)
+            if (Optional.IsDefined(Data))
             {
-                throw new ValidationException(ValidationRules.CannotBeNull, "Data");
+                writer.WritePropertyName("data"u8);
+                writer.WriteBase64StringValue(Data, "D");
             }
+            writer.WriteEndObject();
         }
     }
 }

@@ -228,7 +228,7 @@ namespace Garrolix.Directory.Client
         /// <param name="groupId"> Comma seperated list of Group Alias Ids, which are compared with Directory Memberships Group Alias Id to check if Active. Limited to 5 Group Aliases per call. Example: 76,16,139,473 . </param>
         /// <param name="apiVersion"> The apiVersion used when making the request. </param>
         /// <param name="cancellationToken"> The cancellation token to use. </param>
-        public virtual async Task<Response<JobMarketPerson>> ListJobMarketPersonByGroupAsync(int groupId, string apiVersion = null, CancellationToken cancellationToken = default)
+        public virtual async Task<Response<IReadOnlyList<JobMarketPerson>>> ListJobMarketPersonByGroupAsync(int groupId, string apiVersion = null, CancellationToken cancellationToken = default)
         {
             using var scope = _clientDiagnostics.CreateScope("PersonClient.ListJobMarketPersonByGroup");
             scope.Start();
@@ -249,7 +249,7 @@ namespace Garrolix.Directory.Client
         /// <param name="groupId"> Comma seperated list of Group Alias Ids, which are compared with Directory Memberships Group Alias Id to check if Active. Limited to 5 Group Aliases per call. Example: 76,16,139,473 . </param>
         /// <param name="apiVersion"> The apiVersion used when making the request. </param>
         /// <param name="cancellationToken"> The cancellation token to use. </param>
-        public virtual Response<JobMarketPerson> ListJobMarketPersonByGroup(int groupId, string apiVersion = null, CancellationToken cancellationToken = default)
+        public virtual Response<IReadOnlyList<JobMarketPerson>> ListJobMarketPersonByGroup(int groupId, string apiVersion = null, CancellationToken cancellationToken = default)
         {
             using var scope = _clientDiagnostics.CreateScope("PersonClient.ListJobMarketPersonByGroup");
             scope.Start();

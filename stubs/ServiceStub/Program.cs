@@ -31,6 +31,7 @@ public static class StubService
             await next(context);
         });
         AccountingRoutes.Map(app.MapGroup("/accounting"), store);
+        DirectoryRoutes.Map(app.MapGroup("/directory"), store);
         FundingRoutes.Map(app.MapGroup("/funding"), store);
         await app.StartAsync();
         var address = app.Urls.First().Replace("[::1]", "127.0.0.1");
