@@ -4,6 +4,7 @@ using Azure.Core;
 using Azure.Core.Pipeline;
 using Garrolix.Accounting.Client;
 using Garrolix.Directory.Client;
+using Garrolix.Events.Client;
 using Garrolix.Funding.Client;
 
 string baseAddress = args.Length > 0 ? args[0].TrimEnd('/') : "https://127.0.0.1:5443";
@@ -23,6 +24,12 @@ Console.WriteLine($"Accounting: account {account.Account} is {account.Descriptio
 var directory = new GarrolixDirectoryClient(new Uri(baseAddress + "/directory"), credential, Options(new GarrolixDirectoryApiClientOptions()));
 DirectoryPersonFullDetail person = directory.GetPersonClient().GetFullDetailByNetID("jdoe").Value;
 Console.WriteLine($"Directory: {person.DisplayName}, {person.Title}, {person.WebGroup}");
+
+var events = new GarrolixEventsClient(new Uri(baseAddress + "/events"), credential, Options(new GarrolixEventsApiClientOptions()));
+foreach (SeminarEventDetails seminarEvent in events.GetSeminarEventsClient().ListByTerm("1264").Value)
+{
+    Console.WriteLine($"Events: {seminarEvent.StartDate:yyyy-MM-dd} {seminarEvent.SeminarTitle}: {seminarEvent.Title}");
+}
 
 var funding = new GarrolixFundingClient(new Uri(baseAddress + "/funding"), credential, Options(new GarrolixFundingApiClientOptions()));
 var employees = funding.GetEmployeesClient();

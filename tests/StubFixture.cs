@@ -3,6 +3,7 @@ using Azure.Core;
 using Azure.Core.Pipeline;
 using Garrolix.Accounting.Client;
 using Garrolix.Directory.Client;
+using Garrolix.Events.Client;
 using Garrolix.Funding.Client;
 using Microsoft.AspNetCore.Builder;
 using ServiceStub;
@@ -26,6 +27,8 @@ public sealed class StubFixture : IAsyncLifetime
 
     public GarrolixDirectoryClient Directory { get; private set; }
 
+    public GarrolixEventsClient Events { get; private set; }
+
     public GarrolixFundingClient Funding { get; private set; }
 
     public async Task InitializeAsync()
@@ -33,6 +36,7 @@ public sealed class StubFixture : IAsyncLifetime
         (BaseAddress, _certificate, _app) = await StubService.StartAsync(0, File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data.json")));
         Accounting = new GarrolixAccountingClient(new Uri(BaseAddress + "/accounting"), Credential, Options(new GarrolixAccountingApiClientOptions()));
         Directory = new GarrolixDirectoryClient(new Uri(BaseAddress + "/directory"), Credential, Options(new GarrolixDirectoryApiClientOptions()));
+        Events = new GarrolixEventsClient(new Uri(BaseAddress + "/events"), Credential, Options(new GarrolixEventsApiClientOptions()));
         Funding = new GarrolixFundingClient(new Uri(BaseAddress + "/funding"), Credential, Options(new GarrolixFundingApiClientOptions()));
     }
 

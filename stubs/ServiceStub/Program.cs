@@ -32,6 +32,7 @@ public static class StubService
         });
         AccountingRoutes.Map(app.MapGroup("/accounting"), store);
         DirectoryRoutes.Map(app.MapGroup("/directory"), store);
+        EventsRoutes.Map(app.MapGroup("/events"), store);
         FundingRoutes.Map(app.MapGroup("/funding"), store);
         await app.StartAsync();
         var address = app.Urls.First().Replace("[::1]", "127.0.0.1");

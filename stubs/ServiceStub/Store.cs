@@ -66,7 +66,7 @@ public static class Field
 {
     public static DateTimeOffset? Date(JsonNode node) => node == null ? null : DateTimeOffset.Parse(node.ToString(), System.Globalization.CultureInfo.InvariantCulture);
 
-    public static double Number(JsonNode node) => node == null ? 0 : node.GetValue<double>();
+    public static double Number(JsonNode node) => node == null ? 0 : double.Parse(node.ToString(), System.Globalization.CultureInfo.InvariantCulture);
 
     /// <summary> Whether every whitespace-separated token of <paramref name="query"/> occurs, ignoring case, in one of the texts. </summary>
     public static bool MatchesAllTokens(string query, params JsonNode[] texts) =>

@@ -3,6 +3,7 @@ namespace Garrolix.Events.Client
     using System;
     using System.Collections.Generic;
     using System.Text.Json;
+    using Azure.Core;
 
     /// <summary> The CreateSeminarEvent. </summary>
     public class CreateSeminarEvent : Azure.Core.IUtf8JsonSerializable

@@ -2,6 +2,7 @@ namespace Garrolix.Events.Client
 {
     using System;
     using System.Text.Json;
+    using Azure.Core;
 
     /// <summary> The FileData. </summary>
     public class FileData : Azure.Core.IUtf8JsonSerializable

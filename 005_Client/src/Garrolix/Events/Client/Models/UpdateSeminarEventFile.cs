@@ -4,12 +4,12 @@
 // regenerated.
 // </auto-generated>
 
-namespace GARROLIX.Events.Client.Models
+namespace Garrolix.Events.Client
 {
-    using Microsoft.Rest;
-    using Newtonsoft.Json;
+    using System.Text.Json;
+    using Azure.Core;
 
-    public partial class UpdateSeminarEventFile
+    public partial class UpdateSeminarEventFile : IUtf8JsonSerializable
     {
         /// <summary>
         /// Initializes a new instance of the UpdateSeminarEventFile class.
@@ -37,14 +37,28 @@ namespace GARROLIX.Events.Client.Models
         /// <summary>
         /// Gets or sets event file's identifier
         /// </summary>
-        [JsonProperty(PropertyName = "id")]
         public int? Id { get; set; }
 
         /// <summary>
         /// Gets or sets the link text to display. If left empty, it gets set to the
         /// file name (without extension)
         /// </summary>
-        [JsonProperty(PropertyName = "linkText")]
         public string LinkText { get; set; }
+
+        void IUtf8JsonSerializable.Write(Utf8JsonWriter writer)
+        {
+            writer.WriteStartObject();
+            if (Optional.IsDefined(Id))
+            {
+                writer.WritePropertyName("id"u8);
+                writer.WriteNumberValue(Id.Value);
+            }
+            if (Optional.IsDefined(LinkText))
+            {
+                writer.WritePropertyName("linkText"u8);
+                writer.WriteStringValue(LinkText);
+            }
+            writer.WriteEndObject();
+        }
     }
 }

@@ -4,12 +4,12 @@
 // regenerated.
 // </auto-generated>
 
-namespace GARROLIX.Events.Client.Models
+namespace Garrolix.Events.Client
 {
-    using Microsoft.Rest;
-    using Newtonsoft.Json;
+    using System.Text.Json;
+    using Azure.Core;
 
-    public partial class UpdateSeminarEventImage
+    public partial class UpdateSeminarEventImage : IUtf8JsonSerializable
     {
         /// <summary>
         /// Initializes a new instance of the UpdateSeminarEventImage class.
@@ -36,7 +36,17 @@ namespace GARROLIX.Events.Client.Models
         /// <summary>
         /// Gets or sets event image's identifier
         /// </summary>
-        [JsonProperty(PropertyName = "id")]
         public int? Id { get; set; }
+
+        void IUtf8JsonSerializable.Write(Utf8JsonWriter writer)
+        {
+            writer.WriteStartObject();
+            if (Optional.IsDefined(Id))
+            {
+                writer.WritePropertyName("id"u8);
+                writer.WriteNumberValue(Id.Value);
+            }
+            writer.WriteEndObject();
+        }
     }
 }
