@@ -6,6 +6,7 @@ using Garrolix.Accounting.Client;
 using Garrolix.Directory.Client;
 using Garrolix.Events.Client;
 using Garrolix.Funding.Client;
+using Garrolix.Identity.Client;
 
 string baseAddress = args.Length > 0 ? args[0].TrimEnd('/') : "https://127.0.0.1:5443";
 // The stand-in's certificate is self-signed: trust it for this machine's own address only.
@@ -35,3 +36,8 @@ var funding = new GarrolixFundingClient(new Uri(baseAddress + "/funding"), crede
 var employees = funding.GetEmployeesClient();
 EmployeeDto added = employees.Add(body: new EmployeeDto()).Value;
 Console.WriteLine($"Funding: employee {employees.Get(added.Id.Value).Value.Id} added and read back");
+
+var identity = new GarrolixIdentityClient(new Uri(baseAddress + "/identity"), credential, Options(new GarrolixIdentityClientOptions()));
+PersonIdentity jdoe = identity.GetPersonClient().GetByNetID("jdoe").Value;
+var jdoeWithRoles = new PersonWithRoles(jdoe, identity.GetRolesClient().ListByNetIDBrief("jdoe").Value);
+Console.WriteLine($"Identity: {jdoe.NetID} is person {jdoe.Id}; faculty: {jdoeWithRoles.IsInRole(CommonRoles.FacultyAll)}");

@@ -5,6 +5,7 @@ using Garrolix.Accounting.Client;
 using Garrolix.Directory.Client;
 using Garrolix.Events.Client;
 using Garrolix.Funding.Client;
+using Garrolix.Identity.Client;
 using Microsoft.AspNetCore.Builder;
 using ServiceStub;
 using Xunit;
@@ -31,6 +32,8 @@ public sealed class StubFixture : IAsyncLifetime
 
     public GarrolixFundingClient Funding { get; private set; }
 
+    public GarrolixIdentityClient Identity { get; private set; }
+
     public async Task InitializeAsync()
     {
         (BaseAddress, _certificate, _app) = await StubService.StartAsync(0, File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data.json")));
@@ -38,6 +41,7 @@ public sealed class StubFixture : IAsyncLifetime
         Directory = new GarrolixDirectoryClient(new Uri(BaseAddress + "/directory"), Credential, Options(new GarrolixDirectoryApiClientOptions()));
         Events = new GarrolixEventsClient(new Uri(BaseAddress + "/events"), Credential, Options(new GarrolixEventsApiClientOptions()));
         Funding = new GarrolixFundingClient(new Uri(BaseAddress + "/funding"), Credential, Options(new GarrolixFundingApiClientOptions()));
+        Identity = new GarrolixIdentityClient(new Uri(BaseAddress + "/identity"), Credential, Options(new GarrolixIdentityClientOptions()));
     }
 
     /// <summary> Trusts the stand-in's own certificate and turns retries off, so a failure shows at once. </summary>

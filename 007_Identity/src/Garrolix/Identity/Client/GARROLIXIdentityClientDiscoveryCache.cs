@@ -1,4 +1,3 @@
-using GARROLIX.Api;
 using IdentityModel.Client;
 using System;
 using System.Net.Http;
@@ -8,7 +7,7 @@ namespace GARROLIX.Identity.Client
     /// <summary>
     /// Exposes the discovery cache as its own type so the container can resolve it by that type.
     /// </summary>
-    internal class GARROLIXIdentityClientDiscoveryCache : DiscoveryDocumentCache
+    internal class GARROLIXIdentityClientDiscoveryCache : DiscoveryCache
     {
         public GARROLIXIdentityClientDiscoveryCache(string authority, DiscoveryPolicy policy = null)
             : base(authority, policy)

@@ -108,7 +108,7 @@ namespace Garrolix.Identity.Client
         /// <summary> Lists all active roles with just brief data (id, group name, and description). </summary>
         /// <param name="apiVersion"> The API version to use for this operation. </param>
         /// <param name="cancellationToken"> The cancellation token to use. </param>
-        public virtual async Task<Response<IdentityRoleBrief>> ListActiveBriefAsync(string apiVersion = null, CancellationToken cancellationToken = default)
+        public virtual async Task<Response<IReadOnlyList<IdentityRoleBrief>>> ListActiveBriefAsync(string apiVersion = null, CancellationToken cancellationToken = default)
         {
             // Every operation follows the same pattern: open a named scope, delegate to
             // RestClient, and on any exception mark the scope failed and rethrow unchanged. The
@@ -133,7 +133,7 @@ namespace Garrolix.Identity.Client
         /// <summary> Lists all active roles with just brief data (id, group name, and description). </summary>
         /// <param name="apiVersion"> The API version to use for this operation. </param>
         /// <param name="cancellationToken"> The cancellation token to use. </param>
-        public virtual Response<IdentityRoleBrief> ListActiveBrief(string apiVersion = null, CancellationToken cancellationToken = default)
+        public virtual Response<IReadOnlyList<IdentityRoleBrief>> ListActiveBrief(string apiVersion = null, CancellationToken cancellationToken = default)
         {
             using var scope = _clientDiagnostics.CreateScope("RolesClient.ListActiveBrief");
             scope.Start();
