@@ -7,6 +7,7 @@ using Garrolix.Directory.Client;
 using Garrolix.Events.Client;
 using Garrolix.Funding.Client;
 using Garrolix.Identity.Client;
+using Garrolix.Instruction.Client;
 
 string baseAddress = args.Length > 0 ? args[0].TrimEnd('/') : "https://127.0.0.1:5443";
 // The stand-in's certificate is self-signed: trust it for this machine's own address only.
@@ -41,3 +42,7 @@ var identity = new GarrolixIdentityClient(new Uri(baseAddress + "/identity"), cr
 PersonIdentity jdoe = identity.GetPersonClient().GetByNetID("jdoe").Value;
 var jdoeWithRoles = new PersonWithRoles(jdoe, identity.GetRolesClient().ListByNetIDBrief("jdoe").Value);
 Console.WriteLine($"Identity: {jdoe.NetID} is person {jdoe.Id}; faculty: {jdoeWithRoles.IsInRole(CommonRoles.FacultyAll)}");
+
+var instruction = new GarrolixInstructionClient(new Uri(baseAddress + "/instruction"), credential, Options(new GarrolixInstructionApiClientOptions()));
+CourseFullDetail course = instruction.GetCoursesClient().GetFullDetail(501).Value;
+Console.WriteLine($"Instruction: {course.CourseNumberAndTitle}, offered {string.Join(", ", course.Offerings.Select(o => o.Semester))}");

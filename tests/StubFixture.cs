@@ -6,6 +6,7 @@ using Garrolix.Directory.Client;
 using Garrolix.Events.Client;
 using Garrolix.Funding.Client;
 using Garrolix.Identity.Client;
+using Garrolix.Instruction.Client;
 using Microsoft.AspNetCore.Builder;
 using ServiceStub;
 using Xunit;
@@ -34,6 +35,8 @@ public sealed class StubFixture : IAsyncLifetime
 
     public GarrolixIdentityClient Identity { get; private set; }
 
+    public GarrolixInstructionClient Instruction { get; private set; }
+
     public async Task InitializeAsync()
     {
         (BaseAddress, _certificate, _app) = await StubService.StartAsync(0, File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data.json")));
@@ -42,6 +45,7 @@ public sealed class StubFixture : IAsyncLifetime
         Events = new GarrolixEventsClient(new Uri(BaseAddress + "/events"), Credential, Options(new GarrolixEventsApiClientOptions()));
         Funding = new GarrolixFundingClient(new Uri(BaseAddress + "/funding"), Credential, Options(new GarrolixFundingApiClientOptions()));
         Identity = new GarrolixIdentityClient(new Uri(BaseAddress + "/identity"), Credential, Options(new GarrolixIdentityClientOptions()));
+        Instruction = new GarrolixInstructionClient(new Uri(BaseAddress + "/instruction"), Credential, Options(new GarrolixInstructionApiClientOptions()));
     }
 
     /// <summary> Trusts the stand-in's own certificate and turns retries off, so a failure shows at once. </summary>

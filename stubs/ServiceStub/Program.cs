@@ -35,6 +35,7 @@ public static class StubService
         EventsRoutes.Map(app.MapGroup("/events"), store);
         FundingRoutes.Map(app.MapGroup("/funding"), store);
         IdentityRoutes.Map(app.MapGroup("/identity"), store);
+        InstructionRoutes.Map(app.MapGroup("/instruction"), store);
         await app.StartAsync();
         var address = app.Urls.First().Replace("[::1]", "127.0.0.1");
         return (new Uri(address).GetLeftPart(UriPartial.Authority), certificate, app);

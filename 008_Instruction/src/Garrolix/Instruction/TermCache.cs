@@ -60,9 +60,8 @@ namespace Garrolix.Instruction
         {
             if (!IsCacheFilled())
             {
-                // The range runs from five years ahead back to two years ahead, so the start date
-                // is later than the end date.
-                Response<System.Collections.Generic.IReadOnlyList<Client.InstructionTerm>> instructionTerms = _termsClient.GetByDateRange(DateTime.Now.AddYears(5), DateTime.Now.AddYears(2));
+                // The range runs from five years back to two years ahead of today.
+                Response<System.Collections.Generic.IReadOnlyList<Client.InstructionTerm>> instructionTerms = _termsClient.GetByDateRange(DateTime.Now.AddYears(-5), DateTime.Now.AddYears(2));
 
                 foreach (InstructionTerm term in instructionTerms.Value)
                 {

@@ -1,7 +1,7 @@
-using GARROLIX.Instruction.Client.Models;
+using Garrolix.Instruction.Client;
 using System.Threading.Tasks;
 
-namespace GARROLIX.Instruction.Application
+namespace Garrolix.Instruction
 {
   /// <summary>
   /// Looks up a term by code through a cache.

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 
-namespace GARROLIX.Instruction.Application
+namespace Garrolix.Instruction
 {
   /// <summary>
   /// Member values match the last digit of a term code.

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace GARROLIX.Instruction.Application
+namespace Garrolix.Instruction
 {
   public class TermCodeValidatorError
   {

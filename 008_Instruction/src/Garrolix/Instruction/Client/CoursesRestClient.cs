@@ -1,3 +1,5 @@
+using Azure.Core;
+
 namespace Garrolix.Instruction.Client
 {
     /// <summary>

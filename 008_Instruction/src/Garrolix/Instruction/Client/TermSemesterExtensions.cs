@@ -12,19 +12,19 @@ namespace Garrolix.Instruction.Client
         {
             if (value == 0)
             {
-                return TermSemester.Zero;
+                return TermSemester.Unknown;
             }
             if (value == 2)
             {
-                return TermSemester.Two;
+                return TermSemester.Fall;
             }
             if (value == 4)
             {
-                return TermSemester.Four;
+                return TermSemester.Spring;
             }
             if (value == 6)
             {
-                return TermSemester.Six;
+                return TermSemester.Summer;
             }
             throw new ArgumentOutOfRangeException(nameof(value), value, "Unknown TermSemester value.");
         }

@@ -4,12 +4,10 @@
 // regenerated.
 //
 
-namespace GARROLIX.Instruction.Client.Models
+namespace Garrolix.Instruction.Client
 {
-    using Microsoft.Rest;
-    using System.Collections;
     using System.Collections.Generic;
-    using Newtonsoft.Json;
+    using System.Text.Json;
 
     /// <summary>
     /// Course full object.
@@ -81,62 +79,52 @@ namespace GARROLIX.Instruction.Client.Models
         /// Gets or sets iD number of the course as assign by the Instruction
         /// Office.
         /// </summary>
-        [JsonProperty(PropertyName = "id")]
         public int? Id { get; set; }
 
         /// <summary>
         /// Gets or sets course number
         /// </summary>
-        [JsonProperty(PropertyName = "courseNumber")]
         public int? CourseNumber { get; set; }
 
         /// <summary>
         /// Gets or sets title
         /// </summary>
-        [JsonProperty(PropertyName = "title")]
         public string Title { get; set; }
 
         /// <summary>
         /// Gets or sets description
         /// </summary>
-        [JsonProperty(PropertyName = "description")]
         public string Description { get; set; }
 
         /// <summary>
         /// Gets or sets crosslistings
         /// </summary>
-        [JsonProperty(PropertyName = "crosslistings")]
         public string Crosslistings { get; set; }
 
         /// <summary>
         /// Gets or sets credits
         /// </summary>
-        [JsonProperty(PropertyName = "credits")]
         public string Credits { get; set; }
 
         /// <summary>
         /// Gets or sets pre-Requisites
         /// </summary>
-        [JsonProperty(PropertyName = "preRequisites")]
         public string PreRequisites { get; set; }
 
         /// <summary>
         /// Gets or sets general education code to which the course can be
         /// used to fulfil.
         /// </summary>
-        [JsonProperty(PropertyName = "generalEducation")]
         public string GeneralEducation { get; set; }
 
         /// <summary>
         /// Gets or sets breadth
         /// </summary>
-        [JsonProperty(PropertyName = "breadth")]
         public string Breadth { get; set; }
 
         /// <summary>
         /// Gets or sets level
         /// </summary>
-        [JsonProperty(PropertyName = "level")]
         public string Level { get; set; }
 
         /// <summary>
@@ -153,26 +141,178 @@ namespace GARROLIX.Instruction.Client.Models
         /// A&lt;/li&gt;&lt;li&gt;Special Education: Track
         /// B&lt;/li&gt;&lt;/ul&gt;
         /// </summary>
-        [JsonProperty(PropertyName = "lsCreditType")]
         public string LsCreditType { get; set; }
 
         /// <summary>
         /// Gets or sets true is the course is currently offered.
         /// </summary>
-        [JsonProperty(PropertyName = "isActive")]
         public bool? IsActive { get; set; }
 
         /// <summary>
         /// Gets or sets array of term codes in which the course is offered.
         /// </summary>
-        [JsonProperty(PropertyName = "offerings")]
         public IList<CourseOffered> Offerings { get; set; }
 
         /// <summary>
         /// Gets or sets course number and title
         /// </summary>
-        [JsonProperty(PropertyName = "courseNumberAndTitle")]
         public string CourseNumberAndTitle { get; private set; }
 
+        internal static CourseFullDetail DeserializeCourseFullDetail(JsonElement element)
+        {
+            if (element.ValueKind == JsonValueKind.Null)
+            {
+                return null;
+            }
+            int? id = default;
+            int? courseNumber = default;
+            string title = default;
+            string description = default;
+            string crosslistings = default;
+            string credits = default;
+            string preRequisites = default;
+            string generalEducation = default;
+            string breadth = default;
+            string level = default;
+            string lsCreditType = default;
+            bool? isActive = default;
+            IList<CourseOffered> offerings = default;
+            string courseNumberAndTitle = default;
+            foreach (var property in element.EnumerateObject())
+            {
+                if (property.NameEquals("id"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    id = property.Value.GetInt32();
+                    continue;
+                }
+                if (property.NameEquals("courseNumber"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    courseNumber = property.Value.GetInt32();
+                    continue;
+                }
+                if (property.NameEquals("title"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    title = property.Value.GetString();
+                    continue;
+                }
+                if (property.NameEquals("description"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    description = property.Value.GetString();
+                    continue;
+                }
+                if (property.NameEquals("crosslistings"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    crosslistings = property.Value.GetString();
+                    continue;
+                }
+                if (property.NameEquals("credits"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    credits = property.Value.GetString();
+                    continue;
+                }
+                if (property.NameEquals("preRequisites"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    preRequisites = property.Value.GetString();
+                    continue;
+                }
+                if (property.NameEquals("generalEducation"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    generalEducation = property.Value.GetString();
+                    continue;
+                }
+                if (property.NameEquals("breadth"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    breadth = property.Value.GetString();
+                    continue;
+                }
+                if (property.NameEquals("level"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    level = property.Value.GetString();
+                    continue;
+                }
+                if (property.NameEquals("lsCreditType"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    lsCreditType = property.Value.GetString();
+                    continue;
+                }
+                if (property.NameEquals("isActive"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    isActive = property.Value.GetBoolean();
+                    continue;
+                }
+                if (property.NameEquals("offerings"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    List<CourseOffered> array = new List<CourseOffered>();
+                    foreach (var item in property.Value.EnumerateArray())
+                    {
+                        array.Add(CourseOffered.DeserializeCourseOffered(item));
+                    }
+                    offerings = array;
+                    continue;
+                }
+                if (property.NameEquals("courseNumberAndTitle"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    courseNumberAndTitle = property.Value.GetString();
+                    continue;
+                }
+            }
+            return new CourseFullDetail(id, courseNumber, title, description, crosslistings, credits, preRequisites, generalEducation, breadth, level, lsCreditType, isActive, offerings, courseNumberAndTitle);
+        }
     }
 }

@@ -4,12 +4,10 @@
 // regenerated.
 //
 
-namespace GARROLIX.Instruction.Client.Models
+namespace Garrolix.Instruction.Client
 {
-    using Microsoft.Rest;
-    using System.Collections;
     using System.Collections.Generic;
-    using Newtonsoft.Json;
+    using System.Text.Json;
 
     /// <summary>
     /// Course Number and Title
@@ -33,14 +31,14 @@ namespace GARROLIX.Instruction.Client.Models
         /// course catalog</param>
         /// <param name="offered">An array of semester values in which the
         /// course is offered.</param>
-        public CourseNumberTitle(int? id = default(int?), int? courseNumber = default(int?), string title = default(string), IList<int?> offered = default(IList<int?>))
+        public CourseNumberTitle(int? id = default(int?), int? courseNumber = default(int?), string title = default(string), IList<TermSemester> offered = default(IList<TermSemester>))
         {
             // Every field is nullable and nothing is validated, unlike Course, which requires
-            // Title and range-checks CourseNumber.
+            // a course number and a title.
             Id = id;
             CourseNumber = courseNumber;
             Title = title;
-            // Offered holds nullable ints, so individual entries may be null.
+            // Offered holds the semesters, read from the numbers 0, 2, 4 and 6.
             Offered = offered;
         }
 
@@ -48,28 +46,80 @@ namespace GARROLIX.Instruction.Client.Models
         /// Gets or sets iD number of the course as assign by the Instruction
         /// Office.
         /// </summary>
-        [JsonProperty(PropertyName = "id")]
         public int? Id { get; set; }
 
         /// <summary>
         /// Gets or sets course number
         /// </summary>
-        [JsonProperty(PropertyName = "courseNumber")]
         public int? CourseNumber { get; set; }
 
         /// <summary>
         /// Gets or sets title of the course as it appears in the course
         /// catalog
         /// </summary>
-        [JsonProperty(PropertyName = "title")]
         public string Title { get; set; }
 
         /// <summary>
         /// Gets or sets an array of semester values in which the course is
         /// offered.
         /// </summary>
-        [JsonProperty(PropertyName = "offered")]
-        public IList<int?> Offered { get; set; }
+        public IList<TermSemester> Offered { get; set; }
 
+        internal static CourseNumberTitle DeserializeCourseNumberTitle(JsonElement element)
+        {
+            if (element.ValueKind == JsonValueKind.Null)
+            {
+                return null;
+            }
+            int? id = default;
+            int? courseNumber = default;
+            string title = default;
+            IList<TermSemester> offered = default;
+            foreach (var property in element.EnumerateObject())
+            {
+                if (property.NameEquals("id"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    id = property.Value.GetInt32();
+                    continue;
+                }
+                if (property.NameEquals("courseNumber"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    courseNumber = property.Value.GetInt32();
+                    continue;
+                }
+                if (property.NameEquals("title"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    title = property.Value.GetString();
+                    continue;
+                }
+                if (property.NameEquals("offered"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    List<TermSemester> array = new List<TermSemester>();
+                    foreach (var item in property.Value.EnumerateArray())
+                    {
+                        array.Add(item.GetInt32().ToTermSemester());
+                    }
+                    offered = array;
+                    continue;
+                }
+            }
+            return new CourseNumberTitle(id, courseNumber, title, offered);
+        }
     }
 }

@@ -4,10 +4,9 @@
 // regenerated.
 //
 
-namespace GARROLIX.Instruction.Client.Models
+namespace Garrolix.Instruction.Client
 {
-    using System.Linq;
-    using Newtonsoft.Json;
+    using System.Text.Json;
 
     /// <summary>
     /// Information about the period in which a course offered. This
@@ -33,10 +32,9 @@ namespace GARROLIX.Instruction.Client.Models
         /// the century 0 for 1900 to 1999, 1 for 2000 to 2099; Y the last 2
         /// digits of the 4-digit year; and S the semester as 2 for Fall, 4
         /// for Spring and 6 for Summer.</param>
-        public CourseOffered(string description = default(string), int? id = default(int?), string timeTable = default(string), int? semester = default(int?))
+        public CourseOffered(string description = default(string), int? id = default(int?), string timeTable = default(string), TermSemester? semester = default(TermSemester?))
         {
-            // All fields are optional; Semester is held as an integer, so a term code with a
-            // leading 0 loses that digit.
+            // All fields are optional; Semester is the semester digit of the term code (2, 4 or 6).
             Description = description;
             Id = id;
             TimeTable = timeTable;
@@ -48,20 +46,17 @@ namespace GARROLIX.Instruction.Client.Models
         /// <summary>
         /// Gets or sets offering description
         /// </summary>
-        [JsonProperty(PropertyName = "description")]
         public string Description { get; set; }
 
         /// <summary>
         /// Gets or sets iD number of the course offering as assign by the
         /// Instruction Office.
         /// </summary>
-        [JsonProperty(PropertyName = "id")]
         public int? Id { get; set; }
 
         /// <summary>
         /// Gets or sets start and end dates of the offering
         /// </summary>
-        [JsonProperty(PropertyName = "timeTable")]
         public string TimeTable { get; set; }
 
         /// <summary>
@@ -70,8 +65,58 @@ namespace GARROLIX.Instruction.Client.Models
         /// 4-digit year; and S the semester as 2 for Fall, 4 for Spring and 6
         /// for Summer.
         /// </summary>
-        [JsonProperty(PropertyName = "semester")]
-        public int? Semester { get; set; }
+        public TermSemester? Semester { get; set; }
 
+        internal static CourseOffered DeserializeCourseOffered(JsonElement element)
+        {
+            if (element.ValueKind == JsonValueKind.Null)
+            {
+                return null;
+            }
+            string description = default;
+            int? id = default;
+            string timeTable = default;
+            TermSemester? semester = default;
+            foreach (var property in element.EnumerateObject())
+            {
+                if (property.NameEquals("description"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    description = property.Value.GetString();
+                    continue;
+                }
+                if (property.NameEquals("id"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    id = property.Value.GetInt32();
+                    continue;
+                }
+                if (property.NameEquals("timeTable"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    timeTable = property.Value.GetString();
+                    continue;
+                }
+                if (property.NameEquals("semester"u8))
+                {
+                    if (property.Value.ValueKind == JsonValueKind.Null)
+                    {
+                        continue;
+                    }
+                    semester = property.Value.GetInt32().ToTermSemester();
+                    continue;
+                }
+            }
+            return new CourseOffered(description, id, timeTable, semester);
+        }
     }
 }

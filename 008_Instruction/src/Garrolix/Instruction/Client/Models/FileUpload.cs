@@ -4,15 +4,15 @@
 // regenerated.
 //
 
-namespace GARROLIX.Instruction.Client.Models
+namespace Garrolix.Instruction.Client
 {
-    using Microsoft.Rest;
-    using Newtonsoft.Json;
+    using System.Text.Json;
+    using Azure.Core;
 
     /// <summary>
     /// An object user to upload a single file
     /// </summary>
-    public class FileUpload
+    public class FileUpload : IUtf8JsonSerializable
     {
         /// <summary>
         /// Initializes a new instance of the FileUpload class.
@@ -29,54 +29,47 @@ namespace GARROLIX.Instruction.Client.Models
         /// <param name="data">base64 encoded representation of the file.</param>
         public FileUpload(string fileName, string mimeType, byte[] data)
         {
-            // All three arguments are required, and Validate rejects a null in any of them.
+            // All three arguments are meant to be set; a null one is left out of the JSON.
             FileName = fileName;
             MimeType = mimeType;
-            // With Newtonsoft.Json, a byte array is written to JSON as a base64 string and read
-            // back from one.
+            // The byte array is written to JSON as a base64 string.
             Data = data;
         }
 
         /// <summary>
         /// Gets or sets file name, including extension.
         /// </summary>
-        [JsonProperty(PropertyName = "fileName")]
         public string FileName { get; set; }
 
         /// <summary>
         /// Gets or sets mIME type
         /// </summary>
-        [JsonProperty(PropertyName = "mimeType")]
         public string MimeType { get; set; }
 
         /// <summary>
         /// Gets or sets base64 encoded representation of the file.
         /// </summary>
-        [JsonProperty(PropertyName = "data")]
         public byte[] Data { get; set; }
 
-        /// <summary>
-        /// Validate the object.
-        /// </summary>
-        /// <exception cref="Microsoft.Rest.ValidationException">
-        /// Thrown if validation fails
-        /// </exception>
-        public virtual void Validate()
+        void IUtf8JsonSerializable.Write(Utf8JsonWriter writer)
         {
-            // Only nulls are rejected; an empty file name, MIME type or data array passes this
-            // check.
-            if (FileName == null)
+            writer.WriteStartObject();
+            if (Optional.IsDefined(FileName))
             {
-                throw new ValidationException(ValidationRules.CannotBeNull, "FileName");
+                writer.WritePropertyName("fileName"u8);
+                writer.WriteStringValue(FileName);
             }
-            if (MimeType == null)
+            if (Optional.IsDefined(MimeType))
             {
-                throw new ValidationException(ValidationRules.CannotBeNull, "MimeType");
+                writer.WritePropertyName("mimeType"u8);
+                writer.WriteStringValue(MimeType);
             }
-            if (Data == null)
+            if (Optional.IsDefined(Data))
             {
-                throw new ValidationException(ValidationRules.CannotBeNull, "Data");
+                writer.WritePropertyName("data"u8);
+                writer.WriteBase64StringValue(Data, "D");
             }
+            writer.WriteEndObject();
         }
     }
 }
