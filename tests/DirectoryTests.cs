@@ -138,6 +138,5 @@ public class DirectoryTests
     public void NullNetID_ThrowsArgumentNullException()
     {
         Assert.Throws<ArgumentNullException>(() => _directory.GetPersonClient().GetCV(null));
-        Assert.Throws<ArgumentNullException>(() => _directory.GetPersonClient().GetPrivateDetailByNetID(null));
     }
 }

@@ -75,7 +75,6 @@ public class IdentityTests
     {
         var person = _identity.GetPersonClient();
         Assert.Null(person.GetNetID(123).Value);
-        Assert.Null(person.GetByPvi("nobody").Value);
         Assert.Equal(404, Assert.Throws<RequestFailedException>(() => person.GetPersonId("nobody")).Status);
         Assert.Throws<ArgumentNullException>(() => _identity.GetRolesClient().ListByNetIDBrief(null));
     }

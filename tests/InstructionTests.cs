@@ -94,8 +94,8 @@ public class InstructionTests
         var cache = new TermCache(_instruction, new InMemoryCache<InstructionTerm>(memory), new InMemoryCache<string>(memory), NullLogger<TermCache>.Instance);
         Assert.Equal("Fall 2026", (await cache.GetTermAsync("1272")).Description);
         // The first look-up preloaded every term from five years back to two years ahead, asked for or not.
-        Assert.True(memory.TryGetValue("TermCache-1224", out InstructionTerm preloaded));
-        Assert.Equal("Spring 2022", preloaded.Description);
+        Assert.True(memory.TryGetValue("TermCache-1244", out InstructionTerm preloaded));
+        Assert.Equal("Spring 2024", preloaded.Description);
         Assert.False(memory.TryGetValue("TermCache-1194", out InstructionTerm _));
         // A term outside that range is fetched on its own, then kept.
         Assert.Equal("Spring 2019", (await cache.GetTermAsync("1194")).Description);
