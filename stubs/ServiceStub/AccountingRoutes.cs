@@ -8,7 +8,7 @@ public static class AccountingRoutes
     public static void Map(RouteGroupBuilder accounting, Store store)
     {
         // Accounts: active ones are those not marked "active": false; each record belongs to one fiscal year.
-        IEnumerable<JsonObject> Active() => store.All("accounts").Where(a => a["active"]?.GetValue<bool>() != false);
+        IEnumerable<JsonObject> Active() => store.Active("accounts", "active");
         IResult Search(IEnumerable<JsonObject> accounts, string q) => string.IsNullOrWhiteSpace(q)
             ? Results.BadRequest()
             : Answer.List(accounts.Where(a => Field.MatchesAllTokens(q, a["account"], a["description"])).OrderBy(a => a["account"]?.ToString()).Take(25));

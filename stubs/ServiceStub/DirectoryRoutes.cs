@@ -13,19 +13,6 @@ public static class DirectoryRoutes
     private static readonly string[] ListingPrivate = Listing.Append("mobilePhone").ToArray();
     private static readonly string[] JobMarket = Base.Concat(new[] { "fields", "jobMarketPaperTitle", "jobMarketPaperLink", "advisors", "webGroup" }).ToArray();
 
-    public static JsonObject View(JsonObject record, IEnumerable<string> keys)
-    {
-        var view = new JsonObject();
-        foreach (var key in keys)
-        {
-            if (record[key] != null)
-            {
-                view[key] = record[key].DeepClone();
-            }
-        }
-        return view;
-    }
-
     private static bool Has(JsonObject record, string listKey, object value) => record[listKey] is JsonArray list && list.Any(item => Store.Is(item, value));
 
     private static JsonNode First(JsonObject person, string key) => person[key] is JsonArray list && list.Count > 0 ? list[0].DeepClone() : null;
@@ -42,15 +29,15 @@ public static class DirectoryRoutes
     {
         IEnumerable<JsonObject> People() => store.All("people");
         JsonObject ByNetId(string netid) => store.Find("people", "netID", netid);
-        IResult Views(IEnumerable<JsonObject> people, string[] keys) => Answer.List(people.Select(p => View(p, keys)));
+        IResult Views(IEnumerable<JsonObject> people, string[] keys) => Answer.List(people.Select(p => Field.View(p, keys)));
 
         // Reference data.
         directory.MapGet("/address/getstates", () => { lock (store.Gate) return Answer.List(store.All("states")); });
-        directory.MapGet("/opareas", () => { lock (store.Gate) return Answer.List(store.All("opareas").Where(a => a["isActive"]?.GetValue<bool>() != false)); });
-        directory.MapGet("/media/active", () => { lock (store.Gate) return Answer.List(store.All("media").Where(m => m["isActive"]?.GetValue<bool>() != false)); });
+        directory.MapGet("/opareas", () => { lock (store.Gate) return Answer.List(store.Active("opareas")); });
+        directory.MapGet("/media/active", () => { lock (store.Gate) return Answer.List(store.Active("media")); });
         directory.MapGet("/media/active/brief", () =>
         {
-            lock (store.Gate) return Views(store.All("media").Where(m => m["isActive"]?.GetValue<bool>() != false), new[] { "id", "description" });
+            lock (store.Gate) return Views(store.Active("media"), new[] { "id", "description" });
         });
         directory.MapGet("/jobmarket/groups", () => { lock (store.Gate) return Answer.List(store.All("jobmarketgroups")); });
 
@@ -80,7 +67,7 @@ public static class DirectoryRoutes
                 {
                     return Results.NotFound();
                 }
-                var detail = View(profile, new[] { "googleScholar", "education", "interests", "officeHours", "narrative", "video", "onLeave", "affiliations" });
+                var detail = Field.View(profile, new[] { "googleScholar", "education", "interests", "officeHours", "narrative", "video", "onLeave", "affiliations" });
                 detail["personID"] = profile["personId"]?.DeepClone();
                 detail["personalWebsite"] = profile["personalWeb"]?.DeepClone();
                 detail["courses"] = new JsonArray(store.All("courses").Where(c => Has(profile, "courses", c["id"])).Select(c => (JsonNode)c.DeepClone()).ToArray());
@@ -98,7 +85,7 @@ public static class DirectoryRoutes
                 {
                     return Results.NotFound();
                 }
-                var detail = View(profile, new[] { "education", "advisors", "jobMarketPaperTitle", "jobMarketPaperLink" });
+                var detail = Field.View(profile, new[] { "education", "advisors", "jobMarketPaperTitle", "jobMarketPaperLink" });
                 detail["personalWebsite"] = profile["personalWeb"]?.DeepClone();
                 var pvi = ByNetId(netid)?["pvi"];
                 detail["degree"] = pvi == null ? null : store.Find("graduates", "pvi", pvi)?["degree"]?.DeepClone();
@@ -118,10 +105,7 @@ public static class DirectoryRoutes
                 {
                     return Results.NotFound();
                 }
-                foreach (var (key, value) in body)
-                {
-                    graduate[key] = value?.DeepClone();
-                }
+                Field.Merge(graduate, body);
                 graduate["id"] = id;
                 return Answer.Json(graduate);
             }
@@ -178,8 +162,8 @@ public static class DirectoryRoutes
             {
                 return Answer.List(People().Where(p => p["media"] is JsonArray m && m.Count > 0).Select(p =>
                 {
-                    var view = WithSingleOffice(View(p, Base.Append("title")), p);
-                    view["media"] = new JsonArray(store.All("media").Where(m => Has(p, "media", m["id"])).Select(m => (JsonNode)View(m, new[] { "id", "description" })).ToArray());
+                    var view = WithSingleOffice(Field.View(p, Base.Append("title")), p);
+                    view["media"] = new JsonArray(store.All("media").Where(m => Has(p, "media", m["id"])).Select(m => (JsonNode)Field.View(m, new[] { "id", "description" })).ToArray());
                     return view;
                 }));
             }
@@ -188,12 +172,12 @@ public static class DirectoryRoutes
         {
             lock (store.Gate)
             {
-                return Answer.List(store.All("opareas").Where(a => a["isActive"]?.GetValue<bool>() != false).Select(area =>
+                return Answer.List(store.Active("opareas").Select(area =>
                 {
                     var listing = area.DeepClone().AsObject();
                     listing["people"] = new JsonArray(People().Where(p => (p["operationalAreas"] as JsonArray)?.Any(o => Store.Is(o["id"], area["id"])) == true).Select(p =>
                     {
-                        var view = WithSingleOffice(View(p, Base.Append("webGroup")), p);
+                        var view = WithSingleOffice(Field.View(p, Base.Append("webGroup")), p);
                         view["responsibilities"] = (p["operationalAreas"] as JsonArray).First(o => Store.Is(o["id"], area["id"]))["responsibilities"]?.DeepClone();
                         return (JsonNode)view;
                     }).ToArray());
@@ -224,11 +208,11 @@ public static class DirectoryRoutes
         directory.MapGet("/person/wordpress/netid/{netid}", (string netid) => { lock (store.Gate) return Answer.Json(Maybe(ByNetId(netid), Listing)); });
     }
 
-    private static JsonObject Maybe(JsonObject person, string[] keys) => person == null ? null : View(person, keys);
+    private static JsonObject Maybe(JsonObject person, string[] keys) => person == null ? null : Field.View(person, keys);
 
     private static JsonObject Kiosk(JsonObject person)
     {
-        var view = View(person, Base.Append("title"));
+        var view = Field.View(person, Base.Append("title"));
         view["officePhone"] = First(person, "officePhone");
         view["officeAddress"] = First(person, "officeAddress");
         return view;

@@ -23,7 +23,7 @@ public static class EventsRoutes
             var bytes = Convert.FromBase64String(body["data"]?.ToString() ?? "");
             var upload = new JsonObject
             {
-                ["id"] = NextId(store, collection),
+                ["id"] = store.NextId(collection),
                 ["filename"] = body["filename"]?.DeepClone(),
                 ["mimeType"] = body["mimeType"]?.DeepClone(),
                 ["size"] = bytes.Length,
@@ -69,7 +69,7 @@ public static class EventsRoutes
         {
             lock (store.Gate)
             {
-                body["id"] = NextId(store, "seminarevents");
+                body["id"] = store.NextId("seminarevents");
                 body["seminarId"] ??= store.All("seminars").FirstOrDefault()?["id"]?.DeepClone();
                 body["added"] = DateTimeOffset.UtcNow.ToString("O");
                 body["lastUpdated"] = body["added"].ToString();
@@ -93,10 +93,7 @@ public static class EventsRoutes
                 {
                     return Results.NotFound();
                 }
-                foreach (var (key, value) in body)
-                {
-                    e[key] = value?.DeepClone();
-                }
+                Field.Merge(e, body);
                 e["id"] = eventId;
                 e["lastUpdated"] = DateTimeOffset.UtcNow.ToString("O");
                 return Results.NoContent();
@@ -131,10 +128,10 @@ public static class EventsRoutes
             ["endTime"] = seminar["defaultEndTime"]?.DeepClone(),
             ["location"] = seminar["defaultLocation"]?.DeepClone(),
         };
-        JsonObject Details(JsonObject seminar) => seminar == null ? null : DirectoryRoutes.View(seminar, SeminarFields);
+        JsonObject Details(JsonObject seminar) => seminar == null ? null : Field.View(seminar, SeminarFields);
         events.MapGet("/seminars/active", () =>
         {
-            lock (store.Gate) return Answer.List(store.All("seminars").Where(s => s["isActive"]?.GetValue<bool>() != false).OrderBy(s => Field.Number(s["sortIndex"])).Select(Details));
+            lock (store.Gate) return Answer.List(store.Active("seminars").OrderBy(s => Field.Number(s["sortIndex"])).Select(Details));
         });
         events.MapGet("/seminars/{id:int}", (int id) => { lock (store.Gate) return Answer.Json(Details(store.Find("seminars", "id", id))); });
         events.MapGet("/seminars/slug/{slug}", (string slug) => { lock (store.Gate) return Answer.Json(Details(store.Find("seminars", "slug", slug))); });
@@ -158,6 +155,4 @@ public static class EventsRoutes
             }
         });
     }
-
-    public static int NextId(Store store, string collection) => store.All(collection).Select(r => (int)Field.Number(r["id"])).DefaultIfEmpty(0).Max() + 1;
 }

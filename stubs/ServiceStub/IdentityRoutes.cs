@@ -21,7 +21,7 @@ public static class IdentityRoutes
         {
             lock (store.Gate)
             {
-                body["id"] ??= EventsRoutes.NextId(store, "identities");
+                body["id"] ??= store.NextId("identities");
                 return Person("id", body["id"]) != null ? Results.Conflict() : Answer.Created(store.Add("identities", body));
             }
         });
@@ -42,10 +42,10 @@ public static class IdentityRoutes
         });
 
         // Roles: "members" holds person ids, "roleMembers" the identifiers of member roles.
-        JsonObject Brief(JsonObject role) => DirectoryRoutes.View(role, new[] { "id", "identifier" });
+        JsonObject Brief(JsonObject role) => Field.View(role, new[] { "id", "identifier" });
         IResult RolesOf(JsonObject person) => person == null ? Results.NotFound()
             : Answer.List(store.All("roles").Where(r => (r["members"] as JsonArray)?.Any(m => Store.Is(m, person["id"])) == true).Select(Brief));
-        identity.MapGet("/roles/active/brief", () => { lock (store.Gate) return Answer.List(store.All("roles").Where(r => r["isActive"]?.GetValue<bool>() != false).Select(Brief)); });
+        identity.MapGet("/roles/active/brief", () => { lock (store.Gate) return Answer.List(store.Active("roles").Select(Brief)); });
         identity.MapGet("/roles/netid/{netid}/brief", (string netid) => { lock (store.Gate) return RolesOf(Person("netID", netid)); });
         identity.MapGet("/roles/personid/{personId:int}/brief", (int personId) => { lock (store.Gate) return RolesOf(Person("id", personId)); });
         identity.MapGet("/roles/{identifier}/members", (string identifier) =>

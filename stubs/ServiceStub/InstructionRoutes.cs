@@ -11,13 +11,13 @@ public static class InstructionRoutes
         // "offerings" holds its offerings by term.
         JsonObject FullDetail(JsonObject course)
         {
-            var detail = DirectoryRoutes.View(course, new[] { "id", "courseNumber", "title", "description", "crosslistings", "credits", "generalEducation", "breadth", "level", "lsCreditType", "isActive" });
+            var detail = Field.View(course, new[] { "id", "courseNumber", "title", "description", "crosslistings", "credits", "generalEducation", "breadth", "level", "lsCreditType", "isActive" });
             detail["preRequisites"] = course["prerequisites"]?.DeepClone();
             detail["courseNumberAndTitle"] = $"{course["courseNumber"]} {course["title"]}";
-            detail["offerings"] = new JsonArray(store.Where("offerings", "courseId", course["id"]).Select(o => (JsonNode)DirectoryRoutes.View(o, new[] { "id", "description", "timeTable", "semester" })).ToArray());
+            detail["offerings"] = new JsonArray(store.Where("offerings", "courseId", course["id"]).Select(o => (JsonNode)Field.View(o, new[] { "id", "description", "timeTable", "semester" })).ToArray());
             return detail;
         }
-        JsonObject NumberTitle(JsonObject course) => DirectoryRoutes.View(course, new[] { "id", "courseNumber", "title", "offered" });
+        JsonObject NumberTitle(JsonObject course) => Field.View(course, new[] { "id", "courseNumber", "title", "offered" });
         IEnumerable<JsonObject> Courses() => store.All("courses").OrderBy(c => Field.Number(c["courseNumber"]));
         IEnumerable<JsonObject> Active() => Courses().Where(c => c["isActive"]?.GetValue<bool>() == true);
         IEnumerable<JsonObject> ByTopic(int topic) => Courses().Where(c => (c["researchTopics"] as JsonArray)?.Any(t => Store.Is(t, topic)) == true);
@@ -28,7 +28,7 @@ public static class InstructionRoutes
         {
             lock (store.Gate)
             {
-                body["id"] ??= EventsRoutes.NextId(store, "courses");
+                body["id"] ??= store.NextId("courses");
                 return Course((int)Field.Number(body["id"])) != null ? Results.Conflict() : Answer.Created(store.Add("courses", body));
             }
         });
@@ -89,7 +89,7 @@ public static class InstructionRoutes
             lock (store.Gate)
             {
                 return Answer.List(store.All("offerings").Where(o => Field.Date(store.Find("terms", "termCode", o["termCode"])?["endDate"]) >= DateTimeOffset.UtcNow)
-                    .Select(o => DirectoryRoutes.View(o, new[] { "id", "description", "timeTable", "semester" })));
+                    .Select(o => Field.View(o, new[] { "id", "description", "timeTable", "semester" })));
             }
         });
 
@@ -119,7 +119,7 @@ public static class InstructionRoutes
                 var old = Find(courseID, termCode);
                 var syllabus = new JsonObject
                 {
-                    ["id"] = old?["id"]?.DeepClone() ?? EventsRoutes.NextId(store, "syllabi"),
+                    ["id"] = old?["id"]?.DeepClone() ?? store.NextId("syllabi"),
                     ["courseID"] = courseID,
                     ["termCode"] = termCode,
                     ["instructor"] = body["instructor"]?.DeepClone(),

@@ -21,6 +21,12 @@ public sealed class Store
 
     public IEnumerable<JsonObject> Where(string collection, string key, object value) => All(collection).Where(record => Is(record[key], value));
 
+    /// <summary> The records not marked <c>"flag": false</c>. </summary>
+    public IEnumerable<JsonObject> Active(string collection, string flag = "isActive") => All(collection).Where(record => record[flag]?.GetValue<bool>() != false);
+
+    /// <summary> One more than the highest numeric "id" in the collection. </summary>
+    public int NextId(string collection) => All(collection).Select(r => (int)Field.Number(r["id"])).DefaultIfEmpty(0).Max() + 1;
+
     public static bool Is(JsonNode node, object value) => node != null && string.Equals(node.ToString(), Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture), StringComparison.OrdinalIgnoreCase);
 
     /// <summary> Adds a copy of <paramref name="record"/> and returns that copy. </summary>
@@ -65,6 +71,29 @@ public static class Answer
 public static class Field
 {
     public static DateTimeOffset? Date(JsonNode node) => node == null ? null : DateTimeOffset.Parse(node.ToString(), System.Globalization.CultureInfo.InvariantCulture);
+
+    /// <summary> A new record holding copies of the listed keys that <paramref name="record"/> has. </summary>
+    public static JsonObject View(JsonObject record, IEnumerable<string> keys)
+    {
+        var view = new JsonObject();
+        foreach (var key in keys)
+        {
+            if (record[key] != null)
+            {
+                view[key] = record[key].DeepClone();
+            }
+        }
+        return view;
+    }
+
+    /// <summary> Copies every property of <paramref name="changes"/> onto <paramref name="record"/>. </summary>
+    public static void Merge(JsonObject record, JsonObject changes)
+    {
+        foreach (var (key, value) in changes)
+        {
+            record[key] = value?.DeepClone();
+        }
+    }
 
     public static double Number(JsonNode node) => node == null ? 0 : double.Parse(node.ToString(), System.Globalization.CultureInfo.InvariantCulture);
 
