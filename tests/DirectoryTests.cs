@@ -18,7 +18,7 @@ public class DirectoryTests
         Assert.Equal(new[] { "WI", "IA" }, _directory.GetAddressClient().ListStates().Value.Select(s => s.Abbreviation));
         Assert.Equal("Advising", Assert.Single((await _directory.GetOperationalAreasClient().ListActiveAsync()).Value).Description);
         var media = _directory.GetMediaClient();
-        Assert.Equal(new[] { "Faculty", "Staff" }, media.ListActive().Value.Select(m => m.Description));
+        Assert.Equal(new[] { "Online", "Local" }, media.ListActive().Value.Select(m => m.Description));
         Assert.Equal(new int?[] { 1, 2 }, media.ListActiveBrief().Value.Select(m => m.Id));
         Assert.Equal("Economics PhD", Assert.Single(_directory.GetJobMarketClient().Groups().Value).Description);
     }
@@ -85,7 +85,7 @@ public class DirectoryTests
         Assert.Equal(new[] { "rroe" }, person.GetListingByMedia(1, new[] { "rroe", "asmith" }).Value.Select(p => p.NetID));
         Assert.Equal("608-555-0199", Assert.Single((await person.GetListingPrivateByMediaAsync(1, new[] { "jdoe" })).Value).MobilePhone);
         DirectoryPersonMedia rroe = person.ListDirectoryPersonMedia().Value.Single(p => p.NetID == "rroe");
-        Assert.Equal(new[] { "Faculty", "Staff" }, rroe.Media.Select(m => m.Description));
+        Assert.Equal(new[] { "Online", "Local" }, rroe.Media.Select(m => m.Description));
         OperationalAreaListing advising = Assert.Single(person.ListByOperationalArea().Value);
         Assert.Equal("Undergraduate advising", Assert.Single(advising.People).Responsibilities);
         Assert.Equal(2, person.GetFullDetailByPersonId(100).Value.OfficePhone.Count);
@@ -138,5 +138,6 @@ public class DirectoryTests
     public void NullNetID_ThrowsArgumentNullException()
     {
         Assert.Throws<ArgumentNullException>(() => _directory.GetPersonClient().GetCV(null));
+        Assert.Throws<ArgumentNullException>(() => _directory.GetPersonClient().GetFullDetailByNetID(null));
     }
 }

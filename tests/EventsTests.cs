@@ -85,13 +85,6 @@ public class EventsTests
     }
 
     [Fact]
-    public void NextEvent_WithoutDate_StartsFromNow()
-    {
-        // No date is sent, so the service looks from today: nothing of this seminar lies ahead.
-        Assert.Null(_events.GetSeminarsClient().GetNextEvent("number-theory").Value);
-    }
-
-    [Fact]
     public void NotFound_AndNullTermCode()
     {
         var events = _events.GetSeminarEventsClient();

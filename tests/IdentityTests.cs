@@ -30,7 +30,9 @@ public class IdentityTests
     {
         var person = _identity.GetPersonClient();
         Assert.Contains(person.ListAll().Value, p => p.NetID == "rroe");
-        Assert.DoesNotContain((await person.ListActiveAsync()).Value, p => p.IsEnabled != true);
+        var active = (await person.ListActiveAsync()).Value;
+        Assert.Contains(active, p => p.NetID == "jdoe");
+        Assert.DoesNotContain(active, p => p.IsEnabled != true);
     }
 
     [Fact]

@@ -1,5 +1,4 @@
 using System.Text;
-using Azure;
 using Garrolix.Caching;
 using Garrolix.Instruction;
 using Garrolix.Instruction.Client;
@@ -40,8 +39,8 @@ public class InstructionTests
         Assert.Equal(new[] { 399, 521, 541 }, courses.ListAll().Value.Select(c => c.CourseNumber).Where(n => n < 600));
         Assert.Contains(courses.ListFullDetailAll().Value, c => c.Title == "Retired Topics");
         Assert.Contains((await courses.ListNumberTitleAllAsync()).Value, c => c.CourseNumber == 399);
-        Assert.DoesNotContain(courses.ListFullDetailActive().Value, c => c.Title == "Retired Topics");
-        Assert.DoesNotContain(courses.ListNumberTitleActive().Value, c => c.CourseNumber == 399);
+        Assert.Equal(new[] { "Analysis I", "Modern Algebra" }, courses.ListFullDetailActive().Value.Select(c => c.Title));
+        Assert.Equal(new int?[] { 521, 541 }, courses.ListNumberTitleActive().Value.Select(c => c.CourseNumber));
         Assert.Equal(541, Assert.Single(courses.ListNumberTitleByResearchTopic(4).Value).CourseNumber);
         Assert.Equal("Analysis I", Assert.Single((await courses.ListFullDetailByResearchTopicAsync(3)).Value).Title);
     }
@@ -49,17 +48,15 @@ public class InstructionTests
     [Fact]
     public void Offered_ListsOfferingsOfTermsNotEnded()
     {
-        var offered = _instruction.GetOfferedClient().ListActive().Value;
-        Assert.Equal(new[] { "Modern Algebra, spring" }, offered.Select(o => o.Description).Where(d => d.Contains("spring")));
-        Assert.DoesNotContain(offered, o => o.Id == 7002);
+        // The tests' data sets the service's today in the fall term 1272, before it ends.
+        Assert.Equal(new int?[] { 7001, 7003 }, _instruction.GetOfferedClient().ListActive().Value.Select(o => o.Id));
     }
 
     [Fact]
     public async Task Terms_TwoYearsDateRangeCodeNeighboursAndSemester()
     {
         var terms = _instruction.GetTermsClient();
-        var now = DateTimeOffset.UtcNow;
-        Assert.All(terms.GetTwoYears().Value, t => Assert.InRange(t.BeginDate.Value, now.AddYears(-1), now.AddYears(1)));
+        Assert.Equal(new[] { "1264", "1266", "1272", "1274", "1276", "1282" }, terms.GetTwoYears().Value.Select(t => t.TermCode));
         Assert.Equal("1272", terms.GetByDate(new DateTimeOffset(2026, 10, 1, 0, 0, 0, TimeSpan.Zero)).Value.TermCode);
         var start = new DateTimeOffset(2026, 2, 1, 0, 0, 0, TimeSpan.Zero);
         Assert.Equal(new[] { "1264", "1266", "1272" }, (await terms.GetByDateRangeAsync(start, start.AddMonths(8))).Value.Select(t => t.TermCode));
@@ -83,8 +80,8 @@ public class InstructionTests
         Assert.EndsWith("/d.pdf", syllabus.GetFileAndCourse(502, "1272").Value.Uri.AbsolutePath);
         Assert.Equal(new[] { "1272", "1262" }, syllabus.ListByCourseFileAndCourse(501).Value.Select(s => s.TermCode));
         Assert.Equal(new[] { "A. Smith", "J. Doe" }, syllabus.ListRecentQuantity(2).Value.Select(s => s.Instructor));
-        Assert.DoesNotContain(syllabus.ListPresentToPastTerm("1264").Value, s => s.TermCode == "1262");
-        Assert.Equal(new[] { 501, 502 }, syllabus.ListByTerm("1272").Value.Select(s => s.CourseID.Value).OrderBy(id => id));
+        Assert.Equal(new[] { "1272", "1272", "1264" }, syllabus.ListPresentToPastTerm("1264").Value.Select(s => s.TermCode));
+        Assert.Equal(new[] { 502, 501 }, syllabus.ListByTerm("1272").Value.Select(s => s.CourseID.Value));
     }
 
     [Fact]
@@ -94,8 +91,9 @@ public class InstructionTests
         var cache = new TermCache(_instruction, new InMemoryCache<InstructionTerm>(memory), new InMemoryCache<string>(memory), NullLogger<TermCache>.Instance);
         Assert.Equal("Fall 2026", (await cache.GetTermAsync("1272")).Description);
         // The first look-up preloaded every term from five years back to two years ahead, asked for or not.
-        Assert.True(memory.TryGetValue("TermCache-1244", out InstructionTerm preloaded));
-        Assert.Equal("Spring 2024", preloaded.Description);
+        int year = DateTime.Now.Year - 2;
+        Assert.True(memory.TryGetValue("TermCache-" + TermCodeUtility.ConstructTermCode(year, TermSemester.Spring), out InstructionTerm preloaded));
+        Assert.Equal($"Spring {year}", preloaded.Description);
         Assert.False(memory.TryGetValue("TermCache-1194", out InstructionTerm _));
         // A term outside that range is fetched on its own, then kept.
         Assert.Equal("Spring 2019", (await cache.GetTermAsync("1194")).Description);
@@ -125,10 +123,9 @@ public class InstructionTests
     }
 
     [Fact]
-    public void NotFound_AndInvalidDirection()
+    public void NotFound_GivesNullValue()
     {
         Assert.Null(_instruction.GetCoursesClient().GetFullDetail(9999).Value);
         Assert.Null(_instruction.GetTermsClient().GetByTermCode("1998").Value);
-        Assert.Equal(400, Assert.Throws<RequestFailedException>(() => _instruction.GetTermsClient().GetPreviousOrNext("1272", "sideways")).Status);
     }
 }

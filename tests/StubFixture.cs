@@ -1,4 +1,5 @@
 using System.Security.Cryptography.X509Certificates;
+using System.Text.Json.Nodes;
 using Azure.Core;
 using Azure.Core.Pipeline;
 using Garrolix.Accounting.Client;
@@ -6,6 +7,7 @@ using Garrolix.Directory.Client;
 using Garrolix.Events.Client;
 using Garrolix.Funding.Client;
 using Garrolix.Identity.Client;
+using Garrolix.Instruction;
 using Garrolix.Instruction.Client;
 using Microsoft.AspNetCore.Builder;
 using ServiceStub;
@@ -39,7 +41,14 @@ public sealed class StubFixture : IAsyncLifetime
 
     public async Task InitializeAsync()
     {
-        (BaseAddress, _certificate, _app) = await StubService.StartAsync(0, File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data.json")));
+        var data = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data.json")));
+        // The data's terms end in 2030: spring terms go on from there to two years back from today, so that the
+        // term cache, which preloads from five years back to two years ahead, finds one in any year.
+        for (int year = 2031; year <= DateTime.Now.Year - 2; year++)
+        {
+            data["terms"].AsArray().Add(new JsonObject { ["termCode"] = TermCodeUtility.ConstructTermCode(year, TermSemester.Spring), ["description"] = $"Spring {year}", ["beginDate"] = $"{year}-01-20T00:00:00Z", ["endDate"] = $"{year}-05-15T23:59:59Z", ["semester"] = 4 });
+        }
+        (BaseAddress, _certificate, _app) = await StubService.StartAsync(0, data.ToJsonString());
         Accounting = new GarrolixAccountingClient(new Uri(BaseAddress + "/accounting"), Credential, Options(new GarrolixAccountingApiClientOptions()));
         Directory = new GarrolixDirectoryClient(new Uri(BaseAddress + "/directory"), Credential, Options(new GarrolixDirectoryApiClientOptions()));
         Events = new GarrolixEventsClient(new Uri(BaseAddress + "/events"), Credential, Options(new GarrolixEventsApiClientOptions()));

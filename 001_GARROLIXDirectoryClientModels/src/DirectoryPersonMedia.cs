@@ -94,82 +94,82 @@ namespace Garrolix.Directory.Client
         /// <summary>
         /// Office address of person. May be null.
         /// </summary>
-        public string OfficeAddress { get; }
+        public string OfficeAddress { get; set; }
 
         /// <summary>
         /// Office phone of person. May be null.
         /// </summary>
-        public string OfficePhone { get; }
+        public string OfficePhone { get; set; }
 
         /// <summary>
         /// Optional Title for persons. This title matches the primary title in HR.
         /// </summary>
-        public string Title { get; }
+        public string Title { get; set; }
 
         /// <summary>
         /// What is the person's major focus of their work.
         /// </summary>
-        public IList<DirectoryMediaBrief> Media { get; }
+        public IList<DirectoryMediaBrief> Media { get; set; }
         
         /// <summary>
         /// Employee ID (APMS Employee ID)
         /// </summary>
-        public int? Id { get; }
+        public int? Id { get; set; }
 
         /// <summary>
         /// A flag if the photo is not currently public. If true, the authentication token is
         /// required to view the photo.
         /// </summary>
-        public bool? IsPhotoPrivate { get; }
+        public bool? IsPhotoPrivate { get; set; }
 
         /// <summary>
         /// If true, the employee has set their email address to private. Only authorized
         /// personel can see the email address in the directory API or on the web profile.
         /// </summary>
-        public bool? IsEmailPrivate { get; }
+        public bool? IsEmailPrivate { get; set; }
 
         /// <summary>
         /// Last name of HR Faculty/Staff Member
         /// </summary>
-        public string LastName { get; }
+        public string LastName { get; set; }
 
         /// <summary>
         /// First name of HR Faculty/Staff Member
         /// </summary>
-        public string FirstName { get; }
+        public string FirstName { get; set; }
 
         /// <summary>
         /// Middle name (if provided) of HR Faculty/Staff Member
         /// </summary>
-        public string MiddleName { get; }
+        public string MiddleName { get; set; }
 
         /// <summary>
         /// The full name of the HR Faculty/Staff Member (Preferrably FirstName MiddleName
         /// LastName/Suffix)
         /// </summary>
-        public string DisplayName { get; }
+        public string DisplayName { get; set; }
 
         /// <summary>
         /// The NetID. Note that not all employees have a netid (in which case it will be null
         /// or empty)
         /// </summary>
-        public string NetID { get; }
+        public string NetID { get; set; }
 
         /// <summary>
         /// The email address of the employee
         /// </summary>
-        public string Email { get; }
+        public string Email { get; set; }
 
         /// <summary>
         /// Persistent Verification ID. A non-changing identifier for the employee. Can be
         /// used with Shibboleth or SAML.
         /// </summary>
-        public string Pvi { get; }
+        public string Pvi { get; set; }
 
         /// <summary>
         /// Links to the headshot of the HR Faculty/Staff Member
         /// </summary>
-        public HeadshotUriList Photo { get; }
+        public HeadshotUriList Photo { get; set; }
 
         internal static DirectoryPersonMedia DeserializeDirectoryPersonMedia(JsonElement element)
         {

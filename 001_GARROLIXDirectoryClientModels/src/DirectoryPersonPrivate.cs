@@ -72,52 +72,52 @@ namespace Garrolix.Directory.Client
         /// DeserializeDirectoryPersonPrivate); renaming a property in C# is safe, but changing that
         /// key breaks the match with the service payload.
         /// </summary>
-        public string MobilePhone { get; }
+        public string MobilePhone { get; set; }
 
-        public DirectoryAddressDetail HomeAddress { get; }
+        public DirectoryAddressDetail HomeAddress { get; set; }
 
-        public string HomePhone { get; }
+        public string HomePhone { get; set; }
 
         /// <summary>
         /// Office phones are a list of plain strings here, unlike KioskPerson where the same JSON
         /// key holds a single string, so the two types cannot share one mapping.
         /// </summary>
-        public IList<string> OfficePhone { get; }
+        public IList<string> OfficePhone { get; set; }
 
-        public IList<DirectoryAddressDetail> OfficeAddress { get; }
+        public IList<DirectoryAddressDetail> OfficeAddress { get; set; }
 
-        public string WebGroup { get; }
+        public string WebGroup { get; set; }
 
-        public string Title { get; }
+        public string Title { get; set; }
 
         /// <summary>
         /// Nullable so that a missing id stays distinct from zero.
         /// </summary>
-        public int? Id { get; }
+        public int? Id { get; set; }
 
         /// <summary>
         /// A null privacy flag means the service sent no value, not false; callers should decide
         /// how to treat that rather than read it as public.
         /// </summary>
-        public bool? IsPhotoPrivate { get; }
+        public bool? IsPhotoPrivate { get; set; }
 
-        public bool? IsEmailPrivate { get; }
+        public bool? IsEmailPrivate { get; set; }
 
-        public string LastName { get; }
+        public string LastName { get; set; }
 
-        public string FirstName { get; }
+        public string FirstName { get; set; }
 
-        public string MiddleName { get; }
+        public string MiddleName { get; set; }
 
-        public string DisplayName { get; }
+        public string DisplayName { get; set; }
 
-        public string NetID { get; }
+        public string NetID { get; set; }
 
-        public string Email { get; }
+        public string Email { get; set; }
 
-        public string Pvi { get; }
+        public string Pvi { get; set; }
 
-        public HeadshotUriList Photo { get; }
+        public HeadshotUriList Photo { get; set; }
 
         internal static DirectoryPersonPrivate DeserializeDirectoryPersonPrivate(JsonElement element)
         {

@@ -811,8 +811,14 @@ namespace Garrolix.Directory.Client
         /// <param name="netid"> Directory Person NetId, passed as url parameter in the GET URI. </param>
         /// <param name="apiVersion"> The apiVersion used when making the request. </param>
         /// <param name="cancellationToken"> The cancellation token to use. </param>
+        /// <exception cref="ArgumentNullException"> <paramref name="netid"/> is null. </exception>
         public async Task<Response<DirectoryPersonFullDetail>> GetFullDetailByNetIDAsync(string netid, string apiVersion = null, CancellationToken cancellationToken = default)
         {
+            if (netid == null)
+            {
+                throw new ArgumentNullException(nameof(netid));
+            }
+
             using var message = CreateGetFullDetailByNetIDRequest(netid, apiVersion);
             await _pipeline.SendAsync(message, cancellationToken).ConfigureAwait(false);
             switch (message.Response.Status)
@@ -833,8 +839,14 @@ namespace Garrolix.Directory.Client
         /// <param name="netid"> Directory Person NetId, passed as url parameter in the GET URI. </param>
         /// <param name="apiVersion"> The apiVersion used when making the request. </param>
         /// <param name="cancellationToken"> The cancellation token to use. </param>
+        /// <exception cref="ArgumentNullException"> <paramref name="netid"/> is null. </exception>
         public Response<DirectoryPersonFullDetail> GetFullDetailByNetID(string netid, string apiVersion = null, CancellationToken cancellationToken = default)
         {
+            if (netid == null)
+            {
+                throw new ArgumentNullException(nameof(netid));
+            }
+
             using var message = CreateGetFullDetailByNetIDRequest(netid, apiVersion);
             _pipeline.Send(message, cancellationToken);
             switch (message.Response.Status)

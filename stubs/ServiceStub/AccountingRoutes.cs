@@ -35,18 +35,18 @@ public static class AccountingRoutes
         JsonObject Containing(DateTimeOffset date) => store.All("fiscalyears").FirstOrDefault(y => Field.Date(y["startDate"]) <= date && date <= Field.Date(y["endDate"]));
         accounting.MapGet("/fiscalyears", (DateTimeOffset? st, DateTimeOffset? en) =>
         {
-            var last = en ?? new DateTimeOffset(DateTime.UtcNow.Year, 12, 31, 0, 0, 0, TimeSpan.Zero);
+            var last = en ?? new DateTimeOffset(store.Now.Year, 12, 31, 0, 0, 0, TimeSpan.Zero);
             lock (store.Gate) return Answer.List(store.All("fiscalyears").Where(y => (st == null || Field.Date(y["startDate"]) >= st) && Field.Date(y["endDate"]) <= last));
         });
-        accounting.MapGet("/fiscalyears/bydate", (DateTimeOffset? d) => { lock (store.Gate) return Answer.Json(Containing(d ?? DateTimeOffset.UtcNow)); });
-        accounting.MapGet("/fiscalyears/current", () => { lock (store.Gate) return Answer.Json(Containing(DateTimeOffset.UtcNow)); });
+        accounting.MapGet("/fiscalyears/bydate", (DateTimeOffset? d) => { lock (store.Gate) return Answer.Json(Containing(d ?? store.Now)); });
+        accounting.MapGet("/fiscalyears/current", () => { lock (store.Gate) return Answer.Json(Containing(store.Now)); });
         accounting.MapGet("/fiscalyears/{id:int}", (int id) => { lock (store.Gate) return Answer.Json(store.Find("fiscalyears", "id", id)); });
         accounting.MapGet("/fiscalyears/year/{year:int}", (int year) => { lock (store.Gate) return Answer.Json(store.Find("fiscalyears", "year", year)); });
 
         // Fund codes: one record per fund and fiscal year; "current" is the fiscal year containing today.
         accounting.MapGet("/fundcodes", () =>
         {
-            lock (store.Gate) return Answer.List(store.Where("fundcodes", "fiscalYear", Containing(DateTimeOffset.UtcNow)?["year"]).OrderBy(f => f["uwFund"]?.ToString()));
+            lock (store.Gate) return Answer.List(store.Where("fundcodes", "fiscalYear", Containing(store.Now)?["year"]).OrderBy(f => f["uwFund"]?.ToString()));
         });
         accounting.MapGet("/fundcodes/fy{fy:int}", (int fy) => { lock (store.Gate) return Answer.List(store.Where("fundcodes", "fiscalYear", fy).OrderBy(f => f["uwFund"]?.ToString())); });
         accounting.MapGet("/fundcodes/fy{fy:int}/{fundCode}", (int fy, string fundCode) =>
@@ -76,9 +76,9 @@ public static class AccountingRoutes
         });
 
         // Department ids: "uwmsn" holds the campus (logical) id that maps to the physical deptId.
-        MapLookups(accounting, store, "/deptid/{code}", "deptids", "deptId", "uwmsn", null,
+        var deptIdUwmsn = MapLookups(accounting, store, "/deptid/{code}", "deptids", "deptId", "uwmsn", null,
             ("/name", null), ("/namelong", "longDescription"), ("/division", "divisionDescription"));
-        accounting.MapGet("/deptid/{code}/name/uwmsn", (string code) => { lock (store.Gate) return Answer.Json(store.Find("deptids", "uwmsn", code)?["department"]?.DeepClone()); });
+        accounting.MapGet("/deptid/{code}/name/uwmsn", (string code) => { lock (store.Gate) return Answer.Json(deptIdUwmsn(code)?["department"]?.DeepClone()); });
 
         // UDDS codes: the UWMSN forms also accept the UWMSN code or "UDDS-UWMSN".
         MapLookups(accounting, store, "/udds/{code}", "udds", "udds", "uwmsn", "combinedName",
@@ -88,8 +88,9 @@ public static class AccountingRoutes
     /// <summary>
     /// Maps GET {route} and {route}/uwmsn to the whole record, and for each (suffix, field) GET {route}{suffix} and
     /// {route}{suffix}/uwmsn to that field as a JSON string (the whole record where field is null, plain form only).
+    /// Returns the UWMSN look-up.
     /// </summary>
-    private static void MapLookups(RouteGroupBuilder group, Store store, string route, string collection, string key, string uwmsnKey, string combinedKey, params (string Suffix, string Field)[] fields)
+    private static Func<string, JsonObject> MapLookups(RouteGroupBuilder group, Store store, string route, string collection, string key, string uwmsnKey, string combinedKey, params (string Suffix, string Field)[] fields)
     {
         JsonObject Plain(string code) => store.Find(collection, key, code);
         JsonObject Uwmsn(string code) => store.Find(collection, uwmsnKey, code) ?? Plain(code) ?? (combinedKey == null ? null : store.Find(collection, combinedKey, code));
@@ -103,5 +104,6 @@ public static class AccountingRoutes
                 group.MapGet(route + suffix + "/uwmsn", (string code) => { lock (store.Gate) return Answer.Json(Uwmsn(code)?[field]?.DeepClone()); });
             }
         }
+        return Uwmsn;
     }
 }

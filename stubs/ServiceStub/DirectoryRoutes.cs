@@ -149,10 +149,12 @@ public static class DirectoryRoutes
         {
             lock (store.Gate) return Answer.Json(People().Where(p => p["kiosk"]?.GetValue<bool>() == true && Store.Is(p["id"], id)).Select(Kiosk).FirstOrDefault());
         });
+        // Media 1 is Online, 2 Local and 3 Both; the people are ordered by last name and first name.
         IEnumerable<JsonObject> ByMedia(int media, string uid)
         {
             var uids = uid?.Split(',', StringSplitOptions.RemoveEmptyEntries);
-            return People().Where(p => Has(p, "media", media) && (uids == null || uids.Any(u => Store.Is(p["netID"], u))));
+            return People().Where(p => (media == 3 ? Has(p, "media", 1) || Has(p, "media", 2) : Has(p, "media", media)) && (uids == null || uids.Any(u => Store.Is(p["netID"], u))))
+                .OrderBy(p => p["lastName"]?.ToString()).ThenBy(p => p["firstName"]?.ToString());
         }
         directory.MapGet("/person/listing/{media:int}", (int media, string uid) => { lock (store.Gate) return Views(ByMedia(media, uid), Listing); });
         directory.MapGet("/person/listing/private/{media:int}", (int media, string uid) => { lock (store.Gate) return Views(ByMedia(media, uid), ListingPrivate); });

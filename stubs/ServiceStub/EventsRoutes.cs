@@ -116,7 +116,7 @@ public static class EventsRoutes
         });
         events.MapGet("/seminarevents/term", (HttpRequest request, DateTimeOffset? date) =>
         {
-            var from = date ?? DateTimeOffset.UtcNow;
+            var from = date ?? store.Now;
             lock (store.Gate) return Answer.List(InTerm(TermOn(from)).Where(e => Field.Date(e["startDate"]) >= from).Select(e => EventView(request, e, true)));
         });
 
@@ -139,7 +139,7 @@ public static class EventsRoutes
         events.MapGet("/seminars/slug/{slug}/defaults", (string slug) => { lock (store.Gate) return Answer.Json(Defaults(store.Find("seminars", "slug", slug))); });
         events.MapGet("/seminars/slug/{slug}/nextevent", (HttpRequest request, string slug, DateTimeOffset? dt) =>
         {
-            var after = dt ?? DateTimeOffset.UtcNow;
+            var after = dt ?? store.Now;
             lock (store.Gate)
             {
                 var next = store.All("seminarevents").Where(e => Store.Is(SeminarOf(e)?["slug"], slug) && Field.Date(e["startDate"]) > after).OrderBy(e => Field.Date(e["startDate"])).FirstOrDefault();

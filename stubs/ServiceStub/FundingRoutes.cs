@@ -11,7 +11,7 @@ public static class FundingRoutes
         funding.MapPost("/employees", (JsonObject body) =>
         {
             body["id"] ??= Guid.NewGuid().ToString();
-            lock (store.Gate) return Answer.Created(store.Add("employees", body));
+            lock (store.Gate) return store.Find("employees", "id", body["id"]) != null ? Results.Conflict() : Answer.Created(store.Add("employees", body));
         });
         funding.MapPut("/employees/{id:guid}", (Guid id, JsonObject body) =>
         {
@@ -37,7 +37,7 @@ public static class FundingRoutes
         funding.MapPost("/jobprofiles", (JsonObject body) =>
         {
             body["id"] ??= Guid.NewGuid().ToString();
-            lock (store.Gate) return Answer.Created(WithoutEvents(store.Add("jobprofiles", WithEvent(body, null))));
+            lock (store.Gate) return store.Find("jobprofiles", "id", body["id"]) != null ? Results.Conflict() : Answer.Created(WithoutEvents(store.Add("jobprofiles", WithEvent(body, null))));
         });
         funding.MapPut("/jobprofiles/{id:guid}", (Guid id, JsonObject body) =>
         {

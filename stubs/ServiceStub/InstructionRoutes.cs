@@ -36,7 +36,17 @@ public static class InstructionRoutes
         instruction.MapPut("/courses/{id:int}", (int id, JsonObject body) =>
         {
             body["id"] = id;
-            lock (store.Gate) return store.Replace("courses", "id", id, body) ? Results.NoContent() : Results.NotFound();
+            // An update keeps the stored fields that the body doesn't carry, such as "researchTopics".
+            lock (store.Gate)
+            {
+                var course = Course(id);
+                if (course == null)
+                {
+                    return Results.NotFound();
+                }
+                Field.Merge(course, body);
+                return Results.NoContent();
+            }
         });
         instruction.MapGet("/courses/{id:int}/fulldetail", (int id) => { lock (store.Gate) { var c = Course(id); return Answer.Json(c == null ? null : FullDetail(c)); } });
         instruction.MapGet("/courses/{id:int}/numberandtitle", (int id) => { lock (store.Gate) { var c = Course(id); return Answer.Json(c == null ? null : NumberTitle(c)); } });
@@ -51,17 +61,17 @@ public static class InstructionRoutes
         IEnumerable<JsonObject> Terms() => store.All("terms").OrderBy(t => Field.Date(t["beginDate"]));
         JsonObject TermOn(DateTimeOffset date) => Terms().FirstOrDefault(t => Field.Date(t["beginDate"]) <= date && date <= Field.Date(t["endDate"]));
         // The next term of a semester (fall, spring or summer) that has not ended yet.
-        JsonObject BySemester(string semester) => Terms().FirstOrDefault(t => Field.Date(t["endDate"]) >= DateTimeOffset.UtcNow && t["description"]?.ToString().StartsWith(semester, StringComparison.OrdinalIgnoreCase) == true);
+        JsonObject BySemester(string semester) => Terms().FirstOrDefault(t => Field.Date(t["endDate"]) >= store.Now && t["description"]?.ToString().StartsWith(semester, StringComparison.OrdinalIgnoreCase) == true);
         instruction.MapGet("/terms", () =>
         {
-            var now = DateTimeOffset.UtcNow;
+            var now = store.Now;
             lock (store.Gate) return Answer.List(Terms().Where(t => Field.Date(t["beginDate"]) >= now.AddYears(-1) && Field.Date(t["beginDate"]) <= now.AddYears(1)));
         });
-        instruction.MapGet("/terms/date", (DateTimeOffset? date) => { lock (store.Gate) return Answer.Json(TermOn(date ?? DateTimeOffset.UtcNow)); });
+        instruction.MapGet("/terms/date", (DateTimeOffset? date) => { lock (store.Gate) return Answer.Json(TermOn(date ?? store.Now)); });
         // Terms that overlap [start, end]; a missing start is the date (or today), a missing end the start.
         instruction.MapGet("/terms/range", (DateTimeOffset? start, DateTimeOffset? end, DateTimeOffset? date) =>
         {
-            var from = start ?? date ?? DateTimeOffset.UtcNow;
+            var from = start ?? date ?? store.Now;
             var to = end ?? from;
             lock (store.Gate) return Answer.List(Terms().Where(t => Field.Date(t["endDate"]) >= from && Field.Date(t["beginDate"]) <= to));
         });
@@ -88,7 +98,7 @@ public static class InstructionRoutes
         {
             lock (store.Gate)
             {
-                return Answer.List(store.All("offerings").Where(o => Field.Date(store.Find("terms", "termCode", o["termCode"])?["endDate"]) >= DateTimeOffset.UtcNow)
+                return Answer.List(store.All("offerings").Where(o => Field.Date(store.Find("terms", "termCode", o["termCode"])?["endDate"]) >= store.Now)
                     .Select(o => Field.View(o, new[] { "id", "description", "timeTable", "semester" })));
             }
         });
@@ -148,7 +158,7 @@ public static class InstructionRoutes
         {
             lock (store.Gate) return Answer.List(Syllabi().Where(s => string.CompareOrdinal(s["termCode"]?.ToString(), termCode) >= 0).Select(s => FileAndCourse(request, s)));
         });
-        instruction.MapGet("/syllabus/term/{termCode}", (HttpRequest request, string termCode) => { lock (store.Gate) return Answer.List(store.Where("syllabi", "termCode", termCode).Select(s => FileAndCourse(request, s))); });
+        instruction.MapGet("/syllabus/term/{termCode}", (HttpRequest request, string termCode) => { lock (store.Gate) return Answer.List(Syllabi().Where(s => Store.Is(s["termCode"], termCode)).Select(s => FileAndCourse(request, s))); });
     }
 
     private static JsonObject Syllabus(HttpRequest request, JsonObject syllabus) => new JsonObject

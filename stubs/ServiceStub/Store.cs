@@ -12,6 +12,9 @@ public sealed class Store
 
     public object Gate { get; } = new object();
 
+    /// <summary> Today, for the routes that look from today: the data's "now" where it names one (the tests' data does, so that their answers hold in any year), else the clock. </summary>
+    public DateTimeOffset Now => Field.Date(_root["now"]) ?? DateTimeOffset.UtcNow;
+
     public JsonArray this[string collection] => (_root[collection] ??= new JsonArray()).AsArray();
 
     public IEnumerable<JsonObject> All(string collection) => this[collection].Select(node => node.AsObject());

@@ -58,8 +58,7 @@ namespace Garrolix.Instruction.Client
         /// course is offered.</param>
         public Course(int courseNumber, string title, int? id = default(int?), string description = default(string), string crosslistings = default(string), string credits = default(string), string prerequisites = default(string), string breadth = default(string), string level = default(string), bool? isActive = default(bool?), string generalEducation = default(string), string lsCreditType = default(string), IList<int?> offered = default(IList<int?>))
         {
-            // Only courseNumber and title are required parameters; the service checks that the
-            // course number lies in 100..999.
+            // Only courseNumber and title are required parameters.
             Id = id;
             CourseNumber = courseNumber;
             Title = title;

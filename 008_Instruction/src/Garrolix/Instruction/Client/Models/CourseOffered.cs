@@ -28,18 +28,16 @@ namespace Garrolix.Instruction.Client
         /// <param name="id">ID number of the course offering as assign by
         /// the Instruction Office.</param>
         /// <param name="timeTable">Start and end dates of the offering</param>
-        /// <param name="semester">Term code in the format RYE where R is
-        /// the century 0 for 1900 to 1999, 1 for 2000 to 2099; Y the last 2
-        /// digits of the 4-digit year; and S the semester as 2 for Fall, 4
+        /// <param name="semester">Semester of the offering, read from the
+        /// semester digit of the term code: 0 for Unknown, 2 for Fall, 4
         /// for Spring and 6 for Summer.</param>
         public CourseOffered(string description = default(string), int? id = default(int?), string timeTable = default(string), TermSemester? semester = default(TermSemester?))
         {
-            // All fields are optional; Semester is the semester digit of the term code (2, 4 or 6).
+            // All fields are optional; Semester is the semester digit of the term code (0, 2, 4 or 6).
             Description = description;
             Id = id;
             TimeTable = timeTable;
-            // Semester is not validated here, so codes outside the documented pattern are stored
-            // unchanged.
+            // Semester is not validated here; reading it from JSON accepts only 0, 2, 4 and 6.
             Semester = semester;
         }
 
@@ -60,9 +58,8 @@ namespace Garrolix.Instruction.Client
         public string TimeTable { get; set; }
 
         /// <summary>
-        /// Gets or sets term code in the format RYE where R is the century 0
-        /// for 1900 to 1999, 1 for 2000 to 2099; Y the last 2 digits of the
-        /// 4-digit year; and S the semester as 2 for Fall, 4 for Spring and 6
+        /// Gets or sets semester of the offering, read from the semester digit
+        /// of the term code: 0 for Unknown, 2 for Fall, 4 for Spring and 6
         /// for Summer.
         /// </summary>
         public TermSemester? Semester { get; set; }
