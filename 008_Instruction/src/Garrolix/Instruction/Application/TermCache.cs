@@ -37,10 +37,10 @@ namespace GARROLIX.Instruction.Application
     {
       if (!this.IsCacheFilled())
       {
-        // Start is five years ahead and end two years ahead, so start falls after end; the range
+        // Start is five years back and end two years ahead; the range
         // is passed to the service as written.
         foreach (var term in _instructionClient.Terms.GetByDateRange(
-            start: DateTime.Now.AddYears(+5),
+            start: DateTime.Now.AddYears(-5),
             end: DateTime.Now.AddYears(+2)))
         {
           // SetAsync is not awaited, so a failed write is not observed here.
