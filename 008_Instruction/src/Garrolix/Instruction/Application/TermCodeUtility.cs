@@ -50,10 +50,10 @@ namespace Garrolix.Instruction
       ValidateTermCode(termCode);
 
       // The last character is the semester digit.
-      string temp = termCode.Substring(termCode.Length - 1, 1);
-      if (temp == "2" || temp == "4" || temp == "6")
+      string semesterDigit = termCode.Substring(termCode.Length - 1, 1);
+      if (semesterDigit == "2" || semesterDigit == "4" || semesterDigit == "6")
       {
-        return (TermSemester)Enum.ToObject(typeof(TermSemester), System.Convert.ToInt32(temp));
+        return (TermSemester)Enum.ToObject(typeof(TermSemester), System.Convert.ToInt32(semesterDigit));
       }
 
       // This throw cannot be reached once validation has passed, since validation already requires
@@ -72,18 +72,18 @@ namespace Garrolix.Instruction
       ValidateTermCode(termCode);
 
       // 3-digit year as 1XX, add 1900 to XX to get 20th/21st century year
-      int century = 1900 + System.Convert.ToInt16(termCode.Substring(0, 3));
+      int calendarYear = 1900 + System.Convert.ToInt16(termCode.Substring(0, 3));
 
       // for Fall, subtract one from the 4-digit year
       if (ExtractSemester(termCode) == TermSemester.Fall)
       {
         // A Fall term code carries the following year, so 1142 gives 2014 - 1 = 2013.
-        return century - 1;
+        return calendarYear - 1;
       }
       else
       {
         // For example, 1144 gives 1900 + 114 = 2014.
-        return century;
+        return calendarYear;
       }
     }
 
